@@ -108,7 +108,7 @@ namespace TelraTix.DBBase
             if ((fieldName == null) || (fieldName.Length == 0)) throw new ArgumentNullException("fieldName");
             if (val == null) return null;
 
-            stu.m_ParaSql = GetQuerySqlOfField(stu, DbType, fieldName, val,System.Data.DbType.DateTime);
+            stu.m_ParaSql += GetQuerySqlOfField(stu, DbType, fieldName, val,System.Data.DbType.DateTime);
 
             if (DbType == DataServerType.SqlServer)
             {
