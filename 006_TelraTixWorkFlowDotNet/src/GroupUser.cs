@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using TelraTix.DBBase;
 using TelraTix.WebSysModule;
-using TelraTix.WebSysModule.WebBaseTable;
 using System.Data;
 using TelraTix.WorkFlowDotNet.DataTblCtrlLayer;
 using System.Collections;
@@ -48,7 +47,7 @@ namespace TelraTix.WorkFlowDotNet
                 StruLoadWhere.AddQueryParameterValue(LogicTableConstData.TYPE, Convert.ToInt32(type));
                 sqlexp += " and " + DataTblCtrlLayer.FLOW_GROUPS.F_LEI_XING + " = " + type_p;
             }
-            TelraTix.DBBase.BaseDataHelper.ExecuteQuery(ref ds, TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE, sqlexp, connstr, null, Tra, StruLoadWhere.Parameters);
+            TelraTix.DBBase.BaseDataHelper.ExecuteQuery(out ds, TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE, sqlexp, connstr, null, Tra, StruLoadWhere.Parameters);
 
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
@@ -283,7 +282,7 @@ namespace TelraTix.WorkFlowDotNet
             string type = WebDataParameter.GetAdaptParameter(LogicTableConstData.TYPE, TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE);
             string GroupParaCode = WebDataParameter.GetAdaptParameter(LogicTableConstData.GROUPCODE, TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE);
             string xCode = WebDataParameter.GetAdaptParameter(LogicTableConstData.CODE, TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE);
-            if (TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == DataServerType.Sql)
+            if (TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
                 xCode += "+'-'";
             else if (TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == DataServerType.OleDb)
                 xCode += "||'-'";
@@ -328,7 +327,7 @@ namespace TelraTix.WorkFlowDotNet
         /// <returns>返回指定的子符串在给定的字段中开始的索引位置如果不存在该子集返回-1</returns>
         private static String GetCharIndexOfSqlExpress(String fieldValue, String fieldName)
         {
-            if (TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == DataServerType.Sql)
+            if (TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
             {
                 return "CHARINDEX (" + fieldValue + ",[" + fieldName + "]) = 1";
             }
@@ -575,7 +574,7 @@ namespace TelraTix.WorkFlowDotNet
             StruLoadWhere.AddQueryParameterValue(LogicTableConstData.DEEP, deep);                  
            
             DataSet result = null;
-            TelraTix.DBBase.BaseDataHelper.ExecuteQuery(ref result, TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE, sql, ConnectionString, "Department", null, StruLoadWhere.Parameters);
+            TelraTix.DBBase.BaseDataHelper.ExecuteQuery(out result, TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE, sql, ConnectionString, "Department", null, StruLoadWhere.Parameters);
             return result;
         }
         #endregion
@@ -610,7 +609,7 @@ namespace TelraTix.WorkFlowDotNet
             StruLoadWhere.LeiXing = type;
             String GroupParaCode = WebDataParameter.GetAdaptParameter(LogicTableConstData.GROUPCODE, TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE);
             string xGroupCode = GroupParaCode;
-            if (TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == DataServerType.Sql)
+            if (TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
                 xGroupCode += "+'-'";
             else if (TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == DataServerType.OleDb)
                 xGroupCode += "||'-'";
@@ -685,7 +684,7 @@ namespace TelraTix.WorkFlowDotNet
                 sqlExpress = SqlStr + " " + DataTblCtrlLayer.FLOW_GROUPS.F_BIAN_MA + " in " + temp_SearchStr;
             }
             DataSet data = null;
-            TelraTix.DBBase.BaseDataHelper.ExecuteQuery(ref data, TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE, sqlExpress, Connstr, "", null, StruLoadWhere.Parameters);
+            TelraTix.DBBase.BaseDataHelper.ExecuteQuery(out data, TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE, sqlExpress, Connstr, "", null, StruLoadWhere.Parameters);
             if (data != null && data.Tables.Count != 0 && data.Tables[0].Rows.Count != 0)
             {
                 int iCount = 0;
@@ -1129,7 +1128,7 @@ namespace TelraTix.WorkFlowDotNet
                 string type = WebDataParameter.GetAdaptParameter(LogicTableConstData.TYPE, TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE);
                 string GroupParaCode = WebDataParameter.GetAdaptParameter(LogicTableConstData.GROUPCODE, TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE);
                 string xCode = WebDataParameter.GetAdaptParameter(LogicTableConstData.CODE, TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE);
-                if (TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == DataServerType.Sql)
+                if (TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
                     xCode += "+'-'";
                 else if (TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == DataServerType.OleDb)
                     xCode += "||'-'";
@@ -1144,7 +1143,7 @@ namespace TelraTix.WorkFlowDotNet
                 StruLoadWhere.AddQueryParameterValue(LogicTableConstData.TYPE, Convert.ToInt32(gIndex));
                 StruLoadWhere.AddQueryParameterValue(LogicTableConstData.GROUPCODE, strGroupCode);
                 StruLoadWhere.AddQueryParameterValue(LogicTableConstData.CODE, strGroupCode);
-                TelraTix.DBBase.BaseDataHelper.ExecuteQuery(ref resultDs, TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE, sqlexp, connstr, null, tra, StruLoadWhere.Parameters);
+                TelraTix.DBBase.BaseDataHelper.ExecuteQuery(out resultDs, TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE, sqlexp, connstr, null, tra, StruLoadWhere.Parameters);
                 // 已在列表中的用户不重复添加
                 if (resultDs == null || resultDs.Tables.Count == 0 || resultDs.Tables[0].Rows.Count == 0)
                     continue;

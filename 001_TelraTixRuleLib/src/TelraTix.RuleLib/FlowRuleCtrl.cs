@@ -125,15 +125,15 @@ namespace TelraTix.RuleLib
             System.Data.IDataReader dr=null;
 
             sqlstr = "select 规则ID,规则名称,规则表达式,描述信息,参数列表 from " + TblName + " where 规则ID =" + RuleID;
-            if (m_DbType == DataServerType.SQLSERVER)
+            if (m_DbType == DataServerType.SqlServer)
             {
                 dr = BaseDataHelper.ExecuteReaderOfSql(sqlstr,m_Connstr);
             }
-            else if (m_DbType == DataServerType.ORACLE)
+            else if (m_DbType == DataServerType.Oracle)
             {
                 dr = BaseDataHelper.ExecuteReaderOfOra(sqlstr,m_Connstr);
             }
-            else if (m_DbType == DataServerType.ACCESS)
+            else if (m_DbType == DataServerType.OleDb)
             {
                 dr = BaseDataHelper.ExecuteReaderOfOle(sqlstr,m_Connstr);
             }
@@ -170,15 +170,15 @@ namespace TelraTix.RuleLib
             FlowRuleStru stru;
 
             sqlstr = "select 规则ID,规则名称,规则表达式,描述信息,参数列表 from " + TblName;
-            if (m_DbType == DataServerType.SQLSERVER)
+            if (m_DbType == DataServerType.SqlServer)
             {
                 dr = BaseDataHelper.ExecuteReaderOfSql(sqlstr,m_Connstr);
             }
-            else if (m_DbType == DataServerType.ORACLE)
+            else if (m_DbType == DataServerType.Oracle)
             {
                 dr = BaseDataHelper.ExecuteReaderOfOra(sqlstr,m_Connstr);
             }
-            else if (m_DbType == DataServerType.ACCESS)
+            else if (m_DbType == DataServerType.OleDb)
             {
                 dr = BaseDataHelper.ExecuteReaderOfOle(sqlstr, m_Connstr);
             }

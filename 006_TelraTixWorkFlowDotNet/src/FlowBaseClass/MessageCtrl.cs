@@ -599,7 +599,7 @@ namespace TelraTix.WorkFlowDotNet
 			else
 			{
 				strSQL = "delete from  " +
-				ConfigInfo.OracleDBOwner + ".MESSAGETBL  where zt='1' and COMETIME < to_date(" + strSTDATE + ",'yyyy-mm-dd hh24:mi:ss')";
+				ConfigInfo.ORACLE_DBOWNER + ".MESSAGETBL  where zt='1' and COMETIME < to_date(" + strSTDATE + ",'yyyy-mm-dd hh24:mi:ss')";
 			}
 
 			BaseDataHelper.ExecuteNonQuery(ConfigInfo.DATASERVER_TYPE, strSQL ,ConfigInfo.CONNECTION_STRING , null, struMessageTbl.Parameters );   

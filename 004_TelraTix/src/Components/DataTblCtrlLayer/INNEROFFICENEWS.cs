@@ -1119,7 +1119,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 					i = BaseDataHelper.ExecuteNonQueryOfSql(objC,ConnectionString,SqlTra);
 				else
 				{
-					m_ID0=BaseDataHelper.GetAotuAddColValue(ref i,ConnectionString,SqlTra,objC);
+					m_ID0=BaseDataHelper.GetAotuAddColValue(out i,ConnectionString,SqlTra,objC);
 				}
 				return i;
 			}

@@ -806,11 +806,11 @@ namespace TelraTix.Components.DataTblCtrlLayer
         /// <returns>结果集集合形式(ArrayList)</returns>
         public static ArrayList GetArrayListBy(TblStru Stru,string ConnectionString) 
         {
-            if (ConfigInfo.DATASERVER_TYPE == DataServerType.ServerSql)
+            if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
             {
                 return GetArrayListSql(Stru,ConnectionString);  
             }
-            else if(ConfigInfo.DATASERVER_TYPE == DataServerType.ServerOra)
+            else if(ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
             {
                 return GetArrayListOra(Stru,ConnectionString);  
             }
@@ -828,11 +828,11 @@ namespace TelraTix.Components.DataTblCtrlLayer
         /// <returns>数据集DataSet形式</returns>
         public static DataSet GetDataSetBy(TblStru Stru,string ConnectionString)  
         {
-            if (ConfigInfo.DATASERVER_TYPE == DataServerType.ServerSql)
+            if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
             {
                 return GetDataSetSql(Stru,ConnectionString);
             }
-            else if(ConfigInfo.DATASERVER_TYPE == DataServerType.ServerOra)
+            else if(ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
             {
                 return GetDataSetOra(Stru,ConnectionString);
             }
@@ -852,11 +852,11 @@ namespace TelraTix.Components.DataTblCtrlLayer
         {
             if(Tra == null ) return null; 
             
-            if (ConfigInfo.DATASERVER_TYPE == DataServerType.ServerSql)
+            if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
             {
                 return GetArrayListSql(Stru,(SqlTransaction)Tra.Tra);
             }
-            else if(ConfigInfo.DATASERVER_TYPE == DataServerType.ServerOra)
+            else if(ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
             {
                 return GetArrayListOra(Stru,(OracleTransaction)Tra.Tra); 
             }
@@ -877,11 +877,11 @@ namespace TelraTix.Components.DataTblCtrlLayer
         {
             if(Tra == null ) return null; 
 
-            if (ConfigInfo.DATASERVER_TYPE == DataServerType.ServerSql)
+            if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
             {
                 return GetOneFieldSql(ReturnField, Stru, null,(SqlTransaction)Tra.Tra);
             }
-            else if(ConfigInfo.DATASERVER_TYPE == DataServerType.ServerOra)
+            else if(ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
             {
                 return GetOneFieldOra(ReturnField,Stru, null,(OracleTransaction)Tra.Tra); 
             }
@@ -900,11 +900,11 @@ namespace TelraTix.Components.DataTblCtrlLayer
         /// <returns>Object形式指定值</returns>
         public static object GetOneFieldBy(string ReturnField, TblStru Stru, string ConnectionString)
         {
-            if (ConfigInfo.DATASERVER_TYPE == DataServerType.ServerSql)
+            if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
             {
                 return GetOneFieldSql(ReturnField, Stru, ConnectionString);
             }
-            else if(ConfigInfo.DATASERVER_TYPE == DataServerType.ServerOra)
+            else if(ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
             {
                 return GetOneFieldOra(ReturnField, Stru, ConnectionString);
             }
@@ -924,11 +924,11 @@ namespace TelraTix.Components.DataTblCtrlLayer
         {
             if(Tra == null ) return null; 
 
-            if (ConfigInfo.DATASERVER_TYPE == DataServerType.ServerSql)
+            if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
             {
                 return GetDataSetSql(Stru,(SqlTransaction)Tra.Tra);
             }
-            else if(ConfigInfo.DATASERVER_TYPE == DataServerType.ServerOra)
+            else if(ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
             {
                 return GetDataSetOra(Stru,(OracleTransaction)Tra.Tra);
             }
@@ -957,7 +957,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
             IDataParameter[] Parameters = null;
             if (Stru != null) Parameters  =  Stru.Parameters;
 
-            return FillArrayList(BaseDataHelper.ExecuteReaderOfSql(CommandType.Text,strSQL,ConnectionString,null,Parameters),DataServerType.ServerSql); 
+            return FillArrayList(BaseDataHelper.ExecuteReaderOfSql(CommandType.Text,strSQL,ConnectionString,null,Parameters),DataServerType.SqlServer); 
         }      
         
         /// <summary>
@@ -997,7 +997,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
             if (Stru != null) Parameters  =  Stru.Parameters;
 
             DataSet dsTempate = new DataSet();	
-            BaseDataHelper.ExecuteQueryOfSql(ref dsTempate,CommandType.Text ,strSQL,ConnectionString ,null,TblName,Parameters);
+            BaseDataHelper.ExecuteQueryOfSql(out dsTempate,CommandType.Text ,strSQL,ConnectionString ,null,TblName,Parameters);
             return dsTempate;
         }      
         
@@ -1017,7 +1017,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
             IDataParameter[] Parameters = null;
             if (Stru != null) Parameters  =  Stru.Parameters;
 
-            return FillArrayList(BaseDataHelper.ExecuteReaderOfSql(CommandType.Text,strSQL,null,Tra,Parameters),DataServerType.ServerSql); 
+            return FillArrayList(BaseDataHelper.ExecuteReaderOfSql(CommandType.Text,strSQL,null,Tra,Parameters),DataServerType.SqlServer); 
         }      
         
         /// <summary>
@@ -1058,7 +1058,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
             else  Parameters = null;
 
             DataSet dsTempate = new DataSet();	
-            BaseDataHelper.ExecuteQueryOfSql(ref dsTempate,CommandType.Text ,strSQL,null,SqlTra ,null,Parameters);
+            BaseDataHelper.ExecuteQueryOfSql(out dsTempate,CommandType.Text ,strSQL,null,SqlTra ,null,Parameters);
             return dsTempate;
         }      
         #endregion
@@ -1080,7 +1080,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
             IDataParameter[] Parameters = null;
             if (Stru != null) Parameters  =  Stru.Parameters;
 
-            return FillArrayList(BaseDataHelper.ExecuteReaderOfOra(CommandType.Text,strSQL,ConnectionString,null,Parameters),DataServerType.ServerOra); 
+            return FillArrayList(BaseDataHelper.ExecuteReaderOfOra(CommandType.Text,strSQL,ConnectionString,null,Parameters),DataServerType.Oracle); 
         }      
         
         /// <summary>
@@ -1120,7 +1120,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
             if (Stru != null) Parameters  =  Stru.Parameters;
 
             DataSet dsTempate = new DataSet();	
-            BaseDataHelper.ExecuteQueryOfOra(ref dsTempate,CommandType.Text ,strSQL,ConnectionString ,null,TblName,Parameters);
+            BaseDataHelper.ExecuteQueryOfOra(out dsTempate,CommandType.Text ,strSQL,ConnectionString ,null,TblName,Parameters);
             return dsTempate;
         }      
         
@@ -1140,7 +1140,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
             IDataParameter[] Parameters = null;
             if (Stru != null) Parameters  =  Stru.Parameters;
 
-            ArrayList TempTable = FillArrayList(BaseDataHelper.ExecuteReaderOfOra(CommandType.Text,strSQL,null,Tra,Parameters),DataServerType.ServerOra); 
+            ArrayList TempTable = FillArrayList(BaseDataHelper.ExecuteReaderOfOra(CommandType.Text,strSQL,null,Tra,Parameters),DataServerType.Oracle); 
             return TempTable;
         }      
 
@@ -1181,7 +1181,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
             if (Stru != null) Parameters  =  Stru.Parameters;
 
             DataSet dsTempate = new DataSet();	
-            BaseDataHelper.ExecuteQueryOfOra(ref dsTempate,CommandType.Text ,strSQL,null,OraTra,null,Parameters);
+            BaseDataHelper.ExecuteQueryOfOra(out dsTempate,CommandType.Text ,strSQL,null,OraTra,null,Parameters);
             return dsTempate;
         }      
         #endregion
@@ -1260,7 +1260,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
         {
             int Result = 0 ;
 
-            if (ConfigInfo.DATASERVER_TYPE == DataServerType.ServerSql)
+            if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
             {
                 if (this.isNewRecord)
 	            {
@@ -1285,7 +1285,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 			            Result = UpdateOfSql(ConnectionString ,(SqlTransaction)Tra.Tra);
                 }//end if 
             }
-            else if (ConfigInfo.DATASERVER_TYPE == DataServerType.ServerOra)
+            else if (ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
             {
                 if (this.isNewRecord)
 	            {
@@ -1637,7 +1637,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                 case1.CommandText = strSQL1 ;
                 int case2 = 0;
                 if (m_ID0 != null) case2 = BaseDataHelper.ExecuteNonQueryOfSql(case1,ConnectionString,SqlTra) ;
-                else{ m_ID0 = BaseDataHelper.GetAotuAddColValue(ref case2, ConnectionString, SqlTra, case1); }
+                else{ m_ID0 = BaseDataHelper.GetAotuAddColValue(out case2, ConnectionString, SqlTra, case1); }
                 return case2;
             }
         }

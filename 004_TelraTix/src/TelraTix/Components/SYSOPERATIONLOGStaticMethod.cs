@@ -18,7 +18,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
         {
             if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
                 return GetArrayListSql(Stru, ConnectionString);
-            if (ConfigInfo.DATASERVER_TYPE == DataServerType.OracleServer)
+            if (ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
                 return GetArrayListOra(Stru, ConnectionString);
             return null;
         }
@@ -30,7 +30,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
         {
             if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
                 return GetDataSetSql(Stru, ConnectionString);
-            if (ConfigInfo.DATASERVER_TYPE == DataServerType.OracleServer)
+            if (ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
                 return GetDataSetOra(Stru, ConnectionString);
             return null;
         }
@@ -44,7 +44,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                 return null;
             if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
                 return GetArrayListSql(Stru, (SqlTransaction)Tra.Tra);
-            if (ConfigInfo.DATASERVER_TYPE == DataServerType.OracleServer)
+            if (ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
                 return GetArrayListOra(Stru, (OracleTransaction)Tra.Tra);
             return null;
         }
@@ -58,7 +58,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                 return null;
             if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
                 return GetOneFieldSql(ReturnField, Stru, null, (SqlTransaction)Tra.Tra);
-            if (ConfigInfo.DATASERVER_TYPE == DataServerType.OracleServer)
+            if (ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
                 return GetOneFieldOra(ReturnField, Stru, null, (OracleTransaction)Tra.Tra);
             return null;
         }
@@ -74,7 +74,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 		{
 		    if(ConfigInfo.DATASERVER_TYPE==DataServerType.SqlServer)
 		        return GetOneFieldSql(ReturnField,Stru, ConnectionString);
-		    if(ConfigInfo.DATASERVER_TYPE==DataServerType.OracleServer)
+		    if(ConfigInfo.DATASERVER_TYPE==DataServerType.Oracle)
 		        return GetOneFieldOra(ReturnField,Stru, ConnectionString);
 		    return null;
 		}
@@ -88,7 +88,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                 return null;
             if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
                 return GetDataSetSql(Stru, (SqlTransaction)Tra.Tra);
-            if (ConfigInfo.DATASERVER_TYPE == DataServerType.OracleServer)
+            if (ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
                 return GetDataSetOra(Stru, (OracleTransaction)Tra.Tra);
             return null;
         }
@@ -227,7 +227,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 			IDataParameter[] Parameters=null;
 			if(Stru!=null)
 				Parameters=Stru.Parameters;			
-			return FillArrayList(BaseDataHelper.ExecuteReaderOfOra(CommandType.Text,resSql,ConnectionString,null,Parameters),DataServerType.OracleServer);
+			return FillArrayList(BaseDataHelper.ExecuteReaderOfOra(CommandType.Text,resSql,ConnectionString,null,Parameters),DataServerType.Oracle);
 		}
 
 		/// <summary>
@@ -283,7 +283,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 			IDataParameter[] Parameters=null;
 			if(Stru!=null)
 				Parameters=Stru.Parameters;
-			ArrayList oModelColl=FillArrayList(BaseDataHelper.ExecuteReaderOfOra(CommandType.Text,resSql,null,Tra,Parameters),DataServerType.OracleServer);			
+			ArrayList oModelColl=FillArrayList(BaseDataHelper.ExecuteReaderOfOra(CommandType.Text,resSql,null,Tra,Parameters),DataServerType.Oracle);			
 			return oModelColl; 
 		}
 		

@@ -707,7 +707,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
         {
             if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
                 return GetArrayListSql(Stru, ConnectionString);
-            else if (ConfigInfo.DATASERVER_TYPE == DataServerType.OracleServer)
+            else if (ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
                 return GetArrayListOra(Stru, ConnectionString);
             return null;
         }
@@ -717,7 +717,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
         {
             if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
                 return GetDataSetSql(Stru, ConnectionString);
-            else if (ConfigInfo.DATASERVER_TYPE == DataServerType.OracleServer)
+            else if (ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
                 return GetDataSetOra(Stru, ConnectionString);
             return null;
         }
@@ -729,7 +729,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                 return null;
             if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
                 return GetArrayListSql(Stru, (SqlTransaction)Tra.Tra);
-            else if (ConfigInfo.DATASERVER_TYPE == DataServerType.OracleServer)
+            else if (ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
                 return GetArrayListOra(Stru, (OracleTransaction)Tra.Tra);
             return null;
         }
@@ -741,7 +741,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                 return null;
             if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
                 return GetOneFieldSql(ReturnField, Stru, (string)null, (SqlTransaction)Tra.Tra);
-            else if (ConfigInfo.DATASERVER_TYPE == DataServerType.OracleServer)
+            else if (ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
                 return GetOneFieldOra(ReturnField, Stru, (string)null, (OracleTransaction)Tra.Tra);
             return null;
         }
@@ -749,7 +749,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
         {
             if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
                 return GetOneFieldSql(ReturnField, Stru, ConnectionString);
-            else if (ConfigInfo.DATASERVER_TYPE == DataServerType.OracleServer)
+            else if (ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
                 return GetOneFieldOra(ReturnField, Stru, ConnectionString);
             return null;
         }
@@ -761,7 +761,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                 return null;
             if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
                 return GetDataSetSql(Stru, (SqlTransaction)Tra.Tra);
-            else if (ConfigInfo.DATASERVER_TYPE == DataServerType.OracleServer)
+            else if (ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
                 return GetDataSetOra(Stru, (OracleTransaction)Tra.Tra);
             return null;
         }
@@ -802,7 +802,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
             if ((object)Stru != null)
                 Parameters = Stru.Parameters;
             DataSet RetDs = null;
-            BaseDataHelper.ExecuteQueryOfSql(ref RetDs, CommandType.Text, Sql, ConnectionString, (SqlTransaction)null, TblName, Parameters);
+            BaseDataHelper.ExecuteQueryOfSql(out RetDs, CommandType.Text, Sql, ConnectionString, (SqlTransaction)null, TblName, Parameters);
             return RetDs;
         }
         #endregion
@@ -841,7 +841,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
             if ((object)Stru != null)
                 Parameters = Stru.Parameters;
             DataSet RetDs = null;
-            BaseDataHelper.ExecuteQueryOfSql(ref RetDs, CommandType.Text, Sql, (string)null, SqlTra, (string)null, Parameters);
+            BaseDataHelper.ExecuteQueryOfSql(out RetDs, CommandType.Text, Sql, (string)null, SqlTra, (string)null, Parameters);
             return RetDs;
         }
         #endregion
@@ -857,7 +857,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
             IDataParameter[] Parameters = null;
             if ((object)Stru != null)
                 Parameters = Stru.Parameters;
-            return FillArrayList(BaseDataHelper.ExecuteReaderOfOra(CommandType.Text, Sql, ConnectionString, (OracleTransaction)null, Parameters), DataServerType.OracleServer);
+            return FillArrayList(BaseDataHelper.ExecuteReaderOfOra(CommandType.Text, Sql, ConnectionString, (OracleTransaction)null, Parameters), DataServerType.Oracle);
         }
         #endregion
         #region 选择返回一个DataValue
@@ -882,7 +882,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
             if ((object)Stru != null)
                 Parameters = Stru.Parameters;
             DataSet RetDs = null;
-            BaseDataHelper.ExecuteQueryOfOra(ref RetDs, CommandType.Text, Sql, ConnectionString, (OracleTransaction)null, TblName, Parameters);
+            BaseDataHelper.ExecuteQueryOfOra(out RetDs, CommandType.Text, Sql, ConnectionString, (OracleTransaction)null, TblName, Parameters);
             return RetDs;
         }
         #endregion
@@ -895,7 +895,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
             IDataParameter[] Parameters = null;
             if ((object)Stru != null)
                 Parameters = Stru.Parameters;
-            ArrayList RetArrayList = FillArrayList(BaseDataHelper.ExecuteReaderOfOra(CommandType.Text, Sql, (string)null, Tra, Parameters), DataServerType.OracleServer);
+            ArrayList RetArrayList = FillArrayList(BaseDataHelper.ExecuteReaderOfOra(CommandType.Text, Sql, (string)null, Tra, Parameters), DataServerType.Oracle);
             return RetArrayList;
         }
         #endregion
@@ -921,7 +921,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
             if ((object)Stru != null)
                 Parameters = Stru.Parameters;
             DataSet RetDs = null;
-            BaseDataHelper.ExecuteQueryOfOra(ref RetDs, CommandType.Text, Sql, (string)null, OraTra, (string)null, Parameters);
+            BaseDataHelper.ExecuteQueryOfOra(out RetDs, CommandType.Text, Sql, (string)null, OraTra, (string)null, Parameters);
             return RetDs;
         }
         #endregion
@@ -1017,7 +1017,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                         RetId = UpdateOfSql(ConnectionString, (SqlTransaction)Tra.Tra);
                 }
             }
-            else if (ConfigInfo.DATASERVER_TYPE == DataServerType.OracleServer)
+            else if (ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
             {
                 if (base.isNewRecord)
                 {
@@ -1366,7 +1366,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     RetInt = BaseDataHelper.ExecuteNonQueryOfSql(SqlCmd, ConnectionString, SqlTra);
                 else
                 {
-                    m_ID0 = BaseDataHelper.GetAotuAddColValue(ref RetInt, ConnectionString, SqlTra, SqlCmd);
+                    m_ID0 = BaseDataHelper.GetAotuAddColValue(out RetInt, ConnectionString, SqlTra, SqlCmd);
                 }
                 return RetInt;
             }

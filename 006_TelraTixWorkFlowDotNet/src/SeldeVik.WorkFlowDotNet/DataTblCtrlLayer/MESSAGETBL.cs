@@ -380,7 +380,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 		/// </summary>
 		public static ArrayList GetArrayListBy(TblStru Stru,string ConnectionString)
 		{
-			if(ConfigInfo.DATASERVER_TYPE==DataServerType.MSSqlServer)
+			if(ConfigInfo.DATASERVER_TYPE==DataServerType.SqlServer)
 				return GetArrayListSql(Stru,ConnectionString);
 			else if(ConfigInfo.DATASERVER_TYPE==DataServerType.Oracle)
 				return GetArrayListOra(Stru,ConnectionString);
@@ -392,7 +392,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 		/// </summary>
 		public static DataSet GetDataSetBy(TblStru Stru,string ConnectionString)
 		{
-			if(ConfigInfo.DATASERVER_TYPE==DataServerType.MSSqlServer)
+			if(ConfigInfo.DATASERVER_TYPE==DataServerType.SqlServer)
 				return GetDataSetSql(Stru,ConnectionString);
 			else if(ConfigInfo.DATASERVER_TYPE==DataServerType.Oracle)
 				return GetDataSetOra(Stru,ConnectionString);
@@ -406,7 +406,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 		{
 			if(Tra==null)
 				return null;
-			if(ConfigInfo.DATASERVER_TYPE==DataServerType.MSSqlServer)
+			if(ConfigInfo.DATASERVER_TYPE==DataServerType.SqlServer)
 				return GetArrayListSql(Stru,(System.Data.SqlClient.SqlTransaction)Tra.Tra);
 			else if(ConfigInfo.DATASERVER_TYPE==DataServerType.Oracle)
 				return GetArrayListOra(Stru,(System.Data.OracleClient.OracleTransaction)Tra.Tra);
@@ -420,7 +420,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 		{
 			if(Tra==null)
 				return null;
-			if(ConfigInfo.DATASERVER_TYPE==DataServerType.MSSqlServer)
+			if(ConfigInfo.DATASERVER_TYPE==DataServerType.SqlServer)
 				return GetOneFieldSql(ReturnField,Stru,null,(System.Data.SqlClient.SqlTransaction)Tra.Tra);
 			else if(ConfigInfo.DATASERVER_TYPE==DataServerType.Oracle)
 				return GetOneFieldOra(ReturnField,Stru,null,(System.Data.OracleClient.OracleTransaction)Tra.Tra);
@@ -432,7 +432,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 		/// </summary>
 		public static object GetOneFieldBy(string ReturnField,TblStru Stru,string ConnectionString)
 		{
-			if(ConfigInfo.DATASERVER_TYPE==DataServerType.MSSqlServer)
+			if(ConfigInfo.DATASERVER_TYPE==DataServerType.SqlServer)
 				return GetOneFieldSql(ReturnField,Stru,ConnectionString);
 			else if(ConfigInfo.DATASERVER_TYPE==DataServerType.Oracle)
 				return GetOneFieldOra(ReturnField,Stru,ConnectionString);
@@ -446,7 +446,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 		{
 			if(Tra==null)
 				return null;
-			if(ConfigInfo.DATASERVER_TYPE==DataServerType.MSSqlServer)
+			if(ConfigInfo.DATASERVER_TYPE==DataServerType.SqlServer)
 				return GetDataSetSql(Stru,(System.Data.SqlClient.SqlTransaction)Tra.Tra);
 			else if(ConfigInfo.DATASERVER_TYPE==DataServerType.Oracle)
 				return GetDataSetOra(Stru,(System.Data.OracleClient.OracleTransaction)Tra.Tra);
@@ -464,7 +464,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 			IDataParameter[] OperParameters=null;
 			if(Stru!=null)
 				OperParameters=Stru.Parameters;
-			return FillArrayList(BaseDataHelper.ExecuteReaderOfSql(CommandType.Text,Sql,ConnectionString,null,OperParameters),DataServerType.MSSqlServer);
+			return FillArrayList(BaseDataHelper.ExecuteReaderOfSql(CommandType.Text,Sql,ConnectionString,null,OperParameters),DataServerType.SqlServer);
 		}
 		public static object GetOneFieldSql(string ReturnField,TblStru Stru,string ConnectionString)
 		{
@@ -500,7 +500,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 			IDataParameter[] OperParameters=null;
 			if(Stru!=null)
 				OperParameters=Stru.Parameters;
-			return FillArrayList(BaseDataHelper.ExecuteReaderOfSql(CommandType.Text,Sql,null,Tra,OperParameters),DataServerType.MSSqlServer);
+			return FillArrayList(BaseDataHelper.ExecuteReaderOfSql(CommandType.Text,Sql,null,Tra,OperParameters),DataServerType.SqlServer);
 		}
 		public static object GetOneFieldSql(string ReturnField,TblStru Stru,string ConnectionString,System.Data.SqlClient.SqlTransaction SqlTra)
 		{
@@ -652,7 +652,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 		public bool Save(string ConnectionString,WebTransaction Tra)
 		{
 			int Result=0;
-			if(ConfigInfo.DATASERVER_TYPE==DataServerType.MSSqlServer)
+			if(ConfigInfo.DATASERVER_TYPE==DataServerType.SqlServer)
 			{
 				if(isNewRecord)
 				{

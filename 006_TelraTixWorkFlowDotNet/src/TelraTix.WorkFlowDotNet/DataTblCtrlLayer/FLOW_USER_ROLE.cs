@@ -18,6 +18,9 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 
 		protected const string TblName = "FLOW_USER_ROLE";
 	    public const string  AllFieldNamesOfSql = "[用户ID],[机构ID]";
+	    public const string F_YONGHU_ID = "用户ID";
+	    public const string F_JIGOU_ID = "机构ID";
+	    public const string FLD_YONGHU_ID = "用户ID";
 		public const string  AllFieldNamesOfOra = "\"用户ID\",\"机构ID\"";
 		private string m_YongHuID;
 		private string m_JiGouID;
@@ -231,9 +234,9 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 
 		public static ArrayList GetArrayListBy( TblStru Stru, string ConnectionString )
 		{
-			if( ConfigInfo.DATASERVER_TYPE == DataServerType.MSSQLSERVER)
+			if( ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
 				return GetArrayListSql( Stru, ConnectionString );
-			if( ConfigInfo.DATASERVER_TYPE == DataServerType.ORACLE)
+			if( ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
 				return GetArrayListOra( Stru, ConnectionString );
 
 			return null;
@@ -241,9 +244,9 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 
 		public static DataSet GetDataSetBy( TblStru Stru, string ConnectionString )
 		{
-			if( ConfigInfo.DATASERVER_TYPE == DataServerType.MSSQLSERVER)
+			if( ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
 				return GetDataSetSql( Stru, ConnectionString );
-			if( ConfigInfo.DATASERVER_TYPE == DataServerType.ORACLE)
+			if( ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
 				return GetDataSetOra( Stru, ConnectionString );
 
 			return null;
@@ -255,9 +258,9 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 			if( Tra == null )
 				return null;
 
-			if( ConfigInfo.DATASERVER_TYPE == DataServerType.MSSQLSERVER)
+			if( ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
 				return GetArrayListSql( Stru, (SqlTransaction)Tra.Tra );
-			if( ConfigInfo.DATASERVER_TYPE == DataServerType.ORACLE)
+			if( ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
 				return GetArrayListOra( Stru, (OracleTransaction)Tra.Tra );
 
 			return null;
@@ -269,9 +272,9 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 			if( Tra == null )
 				return null;
 
-			if( ConfigInfo.DATASERVER_TYPE == DataServerType.MSSQLSERVER)
+			if( ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
 				return GetOneFieldSql( ReturnField, Stru, null, (SqlTransaction)Tra.Tra );
-			if( ConfigInfo.DATASERVER_TYPE == DataServerType.ORACLE)
+			if( ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
 				return GetOneFieldOra( ReturnField, Stru, null, (OracleTransaction)Tra.Tra );
 
 			return null;
@@ -279,9 +282,9 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 
 		public static object GetOneFieldBy( string ReturnField, TblStru Stru, string ConnectionString )
 		{
-			if( ConfigInfo.DATASERVER_TYPE == DataServerType.MSSQLSERVER)
+			if( ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
 				return GetOneFieldSql( ReturnField, Stru, ConnectionString );
-			if( ConfigInfo.DATASERVER_TYPE == DataServerType.ORACLE)
+			if( ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
 				return GetOneFieldOra( ReturnField, Stru, ConnectionString );
 
 			return null;
@@ -293,9 +296,9 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 			if( Tra == null )
 				return null;
 
-			if( ConfigInfo.DATASERVER_TYPE == DataServerType.MSSQLSERVER)
+			if( ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
 				return GetDataSetSql( Stru, (SqlTransaction)Tra.Tra );
-			if( ConfigInfo.DATASERVER_TYPE == DataServerType.ORACLE)
+			if( ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
 				return GetDataSetOra( Stru, (OracleTransaction)Tra.Tra );
 
 			return null;
@@ -312,7 +315,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 			if ( Stru != null )
 				iDps = Stru.Parameters;
 
-			return FillArrayList( BaseDataHelper.ExecuteReaderOfSql( System.Data.CommandType.Text, sqlstr, ConnectionString, null, iDps ), DataServerType.MSSQLSERVER );
+			return FillArrayList( BaseDataHelper.ExecuteReaderOfSql( System.Data.CommandType.Text, sqlstr, ConnectionString, null, iDps ), DataServerType.SqlServer );
 		}
 
 
@@ -341,7 +344,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 				iDps = Stru.Parameters;
 
 			DataSet rds = null;
-			BaseDataHelper.ExecuteQueryOfSql( ref rds, CommandType.Text, sqlstr, ConnectionString, null, TblName, iDps );
+			BaseDataHelper.ExecuteQueryOfSql( out rds, CommandType.Text, sqlstr, ConnectionString, null, TblName, iDps );
 			return rds;
 		}
 
@@ -356,7 +359,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 			if ( Stru != null )
 				iDps = Stru.Parameters;
 
-			return FillArrayList( BaseDataHelper.ExecuteReaderOfSql( System.Data.CommandType.Text, sqlstr, null, Tra, iDps ), DataServerType.MSSQLSERVER );
+			return FillArrayList( BaseDataHelper.ExecuteReaderOfSql( System.Data.CommandType.Text, sqlstr, null, Tra, iDps ), DataServerType.SqlServer );
 		}
 
 
@@ -385,7 +388,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 				iDps = Stru.Parameters;
 
 			DataSet rds = null;
-			BaseDataHelper.ExecuteQueryOfSql( ref rds, CommandType.Text, sqlstr, null, SqlTra, null, iDps );
+			BaseDataHelper.ExecuteQueryOfSql( out rds, CommandType.Text, sqlstr, null, SqlTra, null, iDps );
 			return rds;
 		}
 
@@ -400,7 +403,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 			if ( Stru != null )
 				iDps = Stru.Parameters;
 
-			return FillArrayList( BaseDataHelper.ExecuteReaderOfOra( System.Data.CommandType.Text, sqlstr, ConnectionString, null, iDps ), DataServerType.ORACLE );
+			return FillArrayList( BaseDataHelper.ExecuteReaderOfOra( System.Data.CommandType.Text, sqlstr, ConnectionString, null, iDps ), DataServerType.Oracle );
 		}
 
 
@@ -429,7 +432,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 				iDps = Stru.Parameters;
 
 			DataSet rds = null;
-			BaseDataHelper.ExecuteQueryOfOra( ref rds, CommandType.Text, sqlstr, ConnectionString, null, TblName, iDps );
+			BaseDataHelper.ExecuteQueryOfOra( out rds, CommandType.Text, sqlstr, ConnectionString, null, TblName, iDps );
 			return rds;
 		}
 
@@ -444,7 +447,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 			if ( Stru != null )
 				iDps = Stru.Parameters;
 
-			ArrayList AList = FillArrayList( BaseDataHelper.ExecuteReaderOfOra( System.Data.CommandType.Text, sqlstr, null, Tra, iDps ), DataServerType.ORACLE );
+			ArrayList AList = FillArrayList( BaseDataHelper.ExecuteReaderOfOra( System.Data.CommandType.Text, sqlstr, null, Tra, iDps ), DataServerType.Oracle );
 			return AList;
 		}
 
@@ -474,7 +477,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 				iDps = Stru.Parameters;
 
 			DataSet rds = null;
-			BaseDataHelper.ExecuteQueryOfOra( ref rds, CommandType.Text, sqlstr, null, OraTra, null, iDps );
+			BaseDataHelper.ExecuteQueryOfOra( out rds, CommandType.Text, sqlstr, null, OraTra, null, iDps );
 			return rds;
 		}
 
@@ -531,7 +534,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 		{
 			int eff = 0;
 
-			if( ConfigInfo.DATASERVER_TYPE == DataServerType.MSSQLSERVER )
+			if( ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer )
 			{
 				if ( isNewRecord )
 				{
@@ -549,7 +552,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 				}
 			}
 
-			if( ConfigInfo.DATASERVER_TYPE == DataServerType.ORACLE )
+			if( ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle )
 			{
 				if ( isNewRecord )
 				{

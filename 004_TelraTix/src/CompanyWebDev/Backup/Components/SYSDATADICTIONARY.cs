@@ -797,7 +797,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     {//是否自增列
                         if (BaseDataHelper.IsAotuAddColumSql(TblName, "ID0", ConnectionString, Tra) == false)
                         {
-                            m_ID0 = WebDataHelper.GetIntKeyNextValueSql(TblName, "ID0", ConnectionString, Tra).ToString(CultureInfo.CurrentInfo);
+                            m_ID0 = WebDataHelper.GetIntKeyNextValueSql(TblName, "ID0", ConnectionString, Tra).ToString(NumberFormatInfo.CurrentInfo);
                         }
                     }
                     if (Tra == null)
@@ -821,11 +821,11 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     {
                         if (BaseDataHelper.IsHaveSequenceOra(TblName, ConnectionString, Tra) == true)
                         {
-                            m_ID0 = BaseDataHelper.GetSEQColumNextValueOra(TblName, ConnectionString, Tra).ToString(CultureInfo.CurrentInfo);
+                            m_ID0 = BaseDataHelper.GetSEQColumNextValueOra(TblName, ConnectionString, Tra).ToString(NumberFormatInfo.CurrentInfo);
                         }
                         else if (m_ID0 == null)
                         {
-                            m_ID0 = WebDataHelper.GetIntKeyNextValueOra(TblName, "ID0", ConnectionString, Tra).ToString(CultureInfo.CurrentInfo);
+                            m_ID0 = WebDataHelper.GetIntKeyNextValueOra(TblName, "ID0", ConnectionString, Tra).ToString(NumberFormatInfo.CurrentInfo);
                         }
                     }
                     if (Tra == null)

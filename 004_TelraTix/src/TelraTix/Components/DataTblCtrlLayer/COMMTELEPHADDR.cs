@@ -854,7 +854,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
         
         public static ArrayList GetArrayListBy(COMMTELEPHADDR.TblStru Stru,string ConnectionString)
         {
-            if(WebSysModule.ConfigInfo.DATASERVER_TYPE == DataServerType.Sql)
+            if(WebSysModule.ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
 				return GetArrayListSql(Stru,ConnectionString);
 			if(WebSysModule.ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
 				return GetArrayListOra(Stru,ConnectionString);
@@ -863,7 +863,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 
         public static DataSet GetDataSetBy(COMMTELEPHADDR.TblStru Stru,string ConnectionString)
         {
-            if(WebSysModule.ConfigInfo.DATASERVER_TYPE == DataServerType.Sql)
+            if(WebSysModule.ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
 				return GetDataSetSql(Stru,ConnectionString);
 			if(WebSysModule.ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
 				return GetDataSetOra(Stru,ConnectionString);
@@ -874,7 +874,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
         {
             if(Tra == null)
 				return null;
-			if(WebSysModule.ConfigInfo.DATASERVER_TYPE == DataServerType.Sql)
+			if(WebSysModule.ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
             	return GetArrayListSql(Stru,(SqlTransaction)Tra.Tra);
             if(WebSysModule.ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
             	return GetArrayListOra(Stru,(OracleTransaction)Tra.Tra);
@@ -885,7 +885,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
         {
             if(Tra == null)
 				return null;
-			if(WebSysModule.ConfigInfo.DATASERVER_TYPE == DataServerType.Sql)
+			if(WebSysModule.ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
             	return GetOneFieldSql(ReturnField,Stru,null,(SqlTransaction)Tra.Tra);
             if(WebSysModule.ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
             	return GetOneFieldOra(ReturnField,Stru,null,(OracleTransaction)Tra.Tra);
@@ -894,7 +894,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
         
         public static object GetOneFieldBy(string ReturnField,COMMTELEPHADDR.TblStru Stru,string ConnectionString)
         {
-            if(WebSysModule.ConfigInfo.DATASERVER_TYPE == DataServerType.Sql)
+            if(WebSysModule.ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
             	return GetOneFieldSql(ReturnField,Stru,ConnectionString);
             if(WebSysModule.ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
             	return GetOneFieldOra(ReturnField,Stru,ConnectionString);
@@ -905,7 +905,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
         {
             if(Tra == null)
 				return null;
-			if(WebSysModule.ConfigInfo.DATASERVER_TYPE == DataServerType.Sql)
+			if(WebSysModule.ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
             	return GetDataSetSql(Stru,(SqlTransaction)Tra.Tra);
             if(WebSysModule.ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
             	return GetDataSetOra(Stru,(OracleTransaction)Tra.Tra);
@@ -932,7 +932,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
             IDataParameter[] Parameters = null;
             if(Stru != null)
             	Parameters = Stru.Parameters;
-            return FillArrayList(BaseDataHelper.ExecuteReaderOfSql(CommandType.Text, strSql,ConnectionString,(SqlTransaction)null,Parameters),DataServerType.Sql);
+            return FillArrayList(BaseDataHelper.ExecuteReaderOfSql(CommandType.Text, strSql,ConnectionString,(SqlTransaction)null,Parameters),DataServerType.SqlServer);
         }
 
         public static object GetOneFieldSql(string ReturnField,COMMTELEPHADDR.TblStru Stru,string ConnectionString)
@@ -965,7 +965,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
             if(Stru != null)
             	Parameters = Stru.Parameters;
             DataSet ds = new DataSet();
-            BaseDataHelper.ExecuteQueryOfSql(ref ds,CommandType.Text, strSql,ConnectionString,(SqlTransaction)null,COMMTELEPHADDR.TblName,Parameters);
+            BaseDataHelper.ExecuteQueryOfSql(out ds,CommandType.Text, strSql,ConnectionString,(SqlTransaction)null,COMMTELEPHADDR.TblName,Parameters);
             return ds;
         }
 
@@ -985,7 +985,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
             IDataParameter[] Parameters = null;
             if(Stru != null)
             	Parameters = Stru.Parameters;
-            return FillArrayList(BaseDataHelper.ExecuteReaderOfSql(CommandType.Text, strSql,null,Tra,Parameters),DataServerType.Sql);
+            return FillArrayList(BaseDataHelper.ExecuteReaderOfSql(CommandType.Text, strSql,null,Tra,Parameters),DataServerType.SqlServer);
         }
 
         public static object GetOneFieldSql(string ReturnField,COMMTELEPHADDR.TblStru Stru,string ConnectionString,SqlTransaction SqlTra)
@@ -1018,7 +1018,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
             if(Stru != null)
             	Parameters = Stru.Parameters;
             DataSet ds = new DataSet();
-            BaseDataHelper.ExecuteQueryOfSql(ref ds,CommandType.Text, strSql,null,SqlTra,null,Parameters);
+            BaseDataHelper.ExecuteQueryOfSql(out ds,CommandType.Text, strSql,null,SqlTra,null,Parameters);
             return ds;
         }
 
@@ -1074,7 +1074,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
             if(Stru != null)
             	Parameters = Stru.Parameters;
             DataSet ds = new DataSet();
-            BaseDataHelper.ExecuteQueryOfOra(ref ds, CommandType.Text,strSql,ConnectionString,(OracleTransaction)null,COMMTELEPHADDR.TblName,Parameters);
+            BaseDataHelper.ExecuteQueryOfOra(out ds, CommandType.Text,strSql,ConnectionString,(OracleTransaction)null,COMMTELEPHADDR.TblName,Parameters);
             return ds;
         }
 
@@ -1128,7 +1128,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
             if(Stru != null)
             	Parameters = Stru.Parameters;
             DataSet ds = new DataSet();
-            BaseDataHelper.ExecuteQueryOfOra(ref ds, CommandType.Text,strSql,null,OraTra,null,Parameters);
+            BaseDataHelper.ExecuteQueryOfOra(out ds, CommandType.Text,strSql,null,OraTra,null,Parameters);
             return ds;
         }
         #endregion
@@ -1211,7 +1211,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
         public bool Save(string ConnectionString,WebTransaction Tra)
         {
             int iRet = 0;
-            if(ConfigInfo.DATASERVER_TYPE == DataServerType.Sql)
+            if(ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
             {
             	if (isNewRecord)
 				{
@@ -1615,7 +1615,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 		            int iRet = 0;
 		            if (m_ID == null)
 		            {
-		                m_ID =  BaseDataHelper.GetAotuAddColValue(ref iRet,ConnectionString,SqlTra,Command);
+		                m_ID =  BaseDataHelper.GetAotuAddColValue(out iRet,ConnectionString,SqlTra,Command);
 		            }
 		            else
 		            {

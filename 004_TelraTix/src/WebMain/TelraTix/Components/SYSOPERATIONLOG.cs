@@ -70,7 +70,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 						resInt= UpdateOfSql(ConnectionString,(SqlTransaction)Tra.Tra);
 				}
 			}
-			if(ConfigInfo.DATASERVER_TYPE==DataServerType.OracleServer)
+			if(ConfigInfo.DATASERVER_TYPE==DataServerType.Oracle)
 			{
 			    if(base.isNewRecord)
 				{

@@ -139,6 +139,13 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
         /// Sql数据库和Oracle数据库的全部数据库查询字符列表字符串
         /// </summary>
         public const string AllFieldNamesOfSql = "[机构ID],[名称],[类型],[编码],[级别],[备注],[PASSWORD],[INDEXORDER],[行政区划],[主管人],[描述]";
+        public const string F_JIGOU_ID = "机构ID";
+        public const string F_MING_CHENG = "名称";
+        public const string F_LEI_XING = "类型";
+        public const string F_BIAN_MA = "编码";
+        public const string F_JI_BIE = "级别";
+        public const string FLD_BIAN_MA = "编码";
+        public const string FLD_INDEXORDER = "INDEXORDER";
         public const string AllFieldNamesOfOra = "\"机构ID\",\"名称\",\"类型\",\"编码\",\"级别\",\"备注\",\"PASSWORD\",\"INDEXORDER\",\"行政区划\",\"主管人\",\"描述\"";
         
         #region 字段变量

@@ -14,7 +14,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
         public bool Save(string ConnectionString, WebTransaction Tra)
         {
             int ret = 0;
-            if(ConfigInfo.DATASERVER_TYPE == DataServerType.Sql)
+            if(ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
             {
                 if (isNewRecord)
                 {
@@ -756,7 +756,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
                     ret = BaseDataHelper.ExecuteNonQueryOfSql(command, ConnectionString, SqlTra);
                 else
                 {
-                    m_ID0 = BaseDataHelper.GetAotuAddColValue(ref ret, ConnectionString, SqlTra, command);
+                    m_ID0 = BaseDataHelper.GetAotuAddColValue(out ret, ConnectionString, SqlTra, command);
                 }
                 return ret;
             }

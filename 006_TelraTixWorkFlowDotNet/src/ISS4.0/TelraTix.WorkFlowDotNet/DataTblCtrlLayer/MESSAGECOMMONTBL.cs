@@ -209,18 +209,18 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 		#region "对查询结果集处理"
 		public static ArrayList GetArrayListBy(TblStru Stru,string ConnectionString)
 		{
-			if(ConfigInfo.DATASERVER_TYPE == DataServerType.SqlSvr)
+			if(ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
 				return GetArrayListSql(Stru,ConnectionString);
-			else if(ConfigInfo.DATASERVER_TYPE == DataServerType.OraSvr)
+			else if(ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
 				return GetArrayListOra(Stru,ConnectionString);
 			return null;
 		}
 		
 		public static DataSet GetDataSetBy(TblStru Stru,string ConnectionString)
 		{
-			if(ConfigInfo.DATASERVER_TYPE == DataServerType.SqlSvr)
+			if(ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
 				return GetDataSetSql(Stru,ConnectionString);
-			else if(ConfigInfo.DATASERVER_TYPE == DataServerType.OraSvr)
+			else if(ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
 				return GetDataSetOra(Stru,ConnectionString);
 			return null;
 		}
@@ -229,9 +229,9 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 		{
 			if(Tra == null)
 				return null;
-			if(ConfigInfo.DATASERVER_TYPE == DataServerType.SqlSvr)
+			if(ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
 				return GetArrayListSql(Stru,(SqlTransaction)Tra.Tra);
-			else if(ConfigInfo.DATASERVER_TYPE == DataServerType.OraSvr)
+			else if(ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
 				return GetArrayListOra(Stru,(OracleTransaction)Tra.Tra);
 			return null;
 		}
@@ -240,18 +240,18 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 		{
 			if(Tra == null)
 				return null;
-			if(ConfigInfo.DATASERVER_TYPE == DataServerType.SqlSvr)
+			if(ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
 				return GetOneFieldSql(ReturnField,Stru,null,(SqlTransaction)Tra.Tra);
-			else if(ConfigInfo.DATASERVER_TYPE == DataServerType.OraSvr)
+			else if(ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
 				return GetOneFieldOra(ReturnField,Stru,null,(OracleTransaction)Tra.Tra);
 			return null;
 		}
 		
 		public static object GetOneFieldBy(string ReturnField,TblStru Stru,string ConnectionString)
 		{
-			if(ConfigInfo.DATASERVER_TYPE == DataServerType.SqlSvr)
+			if(ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
 				return GetOneFieldSql(ReturnField,Stru,ConnectionString);
-			else if(ConfigInfo.DATASERVER_TYPE == DataServerType.OraSvr)
+			else if(ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
 				return GetOneFieldOra(ReturnField,Stru,ConnectionString);
 			return null;
 		}
@@ -260,9 +260,9 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 		{
 			if(Tra == null)
 				return null;
-			if(ConfigInfo.DATASERVER_TYPE == DataServerType.SqlSvr)
+			if(ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
 				return GetDataSetSql(Stru,(SqlTransaction)Tra.Tra);
-			else if(ConfigInfo.DATASERVER_TYPE == DataServerType.OraSvr)
+			else if(ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
 				return GetDataSetOra(Stru,(OracleTransaction)Tra.Tra);
 			return null;
 		}
@@ -276,7 +276,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 			if(Stru != null)
 				Params = Stru.Parameters;
 			return FillArrayList(BaseDataHelper.ExecuteReaderOfSql(
-				CommandType.Text,mySelectSQL,ConnectionString,null,Params),DataServerType.SqlSvr);
+				CommandType.Text,mySelectSQL,ConnectionString,null,Params),DataServerType.SqlServer);
 		}
 		
 		public static object GetOneFieldSql(string ReturnField,TblStru Stru,string ConnectionString)
@@ -301,7 +301,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 				Params = Stru.Parameters;
 			DataSet ds = null;
 			BaseDataHelper.ExecuteQueryOfSql(
-				ref ds,CommandType.Text,mySelectSQL,ConnectionString,null,TblName,Params);
+				out ds,CommandType.Text,mySelectSQL,ConnectionString,null,TblName,Params);
 			return ds;
 		}
 		
@@ -314,7 +314,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 			if(Stru != null)
 				Params = Stru.Parameters;
 			return FillArrayList(BaseDataHelper.ExecuteReaderOfSql(
-				CommandType.Text,mySelectSQL,null,Tra,Params),DataServerType.SqlSvr);
+				CommandType.Text,mySelectSQL,null,Tra,Params),DataServerType.SqlServer);
 		}
 		
 		public static object GetOneFieldSql(string ReturnField,TblStru Stru,string ConnectionString,SqlTransaction SqlTra)
@@ -339,7 +339,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 				Params = Stru.Parameters;
 			DataSet ds = null;
 			BaseDataHelper.ExecuteQueryOfSql(
-				ref ds,CommandType.Text,mySelectSQL,null,SqlTra,null,Params);
+				out ds,CommandType.Text,mySelectSQL,null,SqlTra,null,Params);
 			return ds;
 		}
 		
@@ -352,7 +352,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 			if(Stru != null)
 				Params = Stru.Parameters;
 			return FillArrayList(BaseDataHelper.ExecuteReaderOfOra(
-				CommandType.Text,mySelectSQL,ConnectionString,null,Params),DataServerType.OraSvr);
+				CommandType.Text,mySelectSQL,ConnectionString,null,Params),DataServerType.Oracle);
 		}
 		
 		public static object GetOneFieldOra(string ReturnField,TblStru Stru,string ConnectionString)
@@ -377,7 +377,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 				Params = Stru.Parameters;
 			DataSet ds = null;
 			BaseDataHelper.ExecuteQueryOfOra(
-				ref ds,CommandType.Text,mySelectSQL,ConnectionString,null,TblName,Params);
+				out ds,CommandType.Text,mySelectSQL,ConnectionString,null,TblName,Params);
 			return ds;
 		}
 		
@@ -390,7 +390,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 			if(Stru != null)
 				Params = Stru.Parameters;
 			ArrayList al = FillArrayList(BaseDataHelper.ExecuteReaderOfOra(
-				CommandType.Text,mySelectSQL,null,Tra,Params),DataServerType.OraSvr);
+				CommandType.Text,mySelectSQL,null,Tra,Params),DataServerType.Oracle);
 			return al;
 		}
 		
@@ -417,7 +417,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 				Params = Stru.Parameters;
 			DataSet ds = null;
 			BaseDataHelper.ExecuteQueryOfOra(
-				ref ds,CommandType.Text,mySelectSQL,null,OraTra,null,Params);
+				out ds,CommandType.Text,mySelectSQL,null,OraTra,null,Params);
 			return ds;
 		}
 		#endregion
@@ -467,7 +467,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 		public bool Save(string ConnectionString,WebTransaction Tra)
 		{
 			int iol=0;
-			if(ConfigInfo.DATASERVER_TYPE == DataServerType.SqlSvr) 
+			if(ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer) 
 			{
 				if(isNewRecord) 
 				{
@@ -496,7 +496,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 						iol= UpdateOfSql(ConnectionString,(SqlTransaction)Tra.Tra);
 				}
 			}
-			else if(ConfigInfo.DATASERVER_TYPE == DataServerType.OraSvr) 
+			else if(ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle) 
 			{
 				if(isNewRecord ) 
 				{
@@ -654,7 +654,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 					iol = BaseDataHelper.ExecuteNonQueryOfSql(myCommand,ConnectionString,SqlTra);
 				else
 				{
-					m_ID = BaseDataHelper.GetAotuAddColValue(ref iol,ConnectionString,SqlTra,myCommand);
+					m_ID = BaseDataHelper.GetAotuAddColValue(out iol,ConnectionString,SqlTra,myCommand);
 				}
 				return iol;
 			}

@@ -244,9 +244,9 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 		/// <returns>当前类型的一个实例对象ArrayList</returns>
 		public static ArrayList GetArrayListBy(TblStru Stru,string ConnectionString)
 		{
-			if(ConfigInfo.DATASERVER_TYPE==DataServerType.Sql)
+			if(ConfigInfo.DATASERVER_TYPE==DataServerType.SqlServer)
 				return GetArrayListSql(Stru,ConnectionString);
-			if(ConfigInfo.DATASERVER_TYPE==DataServerType.Ora)
+			if(ConfigInfo.DATASERVER_TYPE==DataServerType.Oracle)
 				return GetArrayListOra(Stru,ConnectionString);
 			return null;
 		}
@@ -259,9 +259,9 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 		public static ArrayList GetArrayListBy(TblStru Stru,BaseTransaction Tra)
 		{
 			if(Tra==null) return null;
-			if(ConfigInfo.DATASERVER_TYPE==DataServerType.Sql)
+			if(ConfigInfo.DATASERVER_TYPE==DataServerType.SqlServer)
 				return GetArrayListSql(Stru,(SqlTransaction)Tra.Tra);
-			if(ConfigInfo.DATASERVER_TYPE==DataServerType.Ora)
+			if(ConfigInfo.DATASERVER_TYPE==DataServerType.Oracle)
 				return GetArrayListOra(Stru,(OracleTransaction)Tra.Tra);
 			return null;
 		}
@@ -280,9 +280,9 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 		public static object GetOneFieldBy(string ReturnField,TblStru Stru,BaseTransaction Tra)
 		{
 			if(Tra==null) return null;
-			if(ConfigInfo.DATASERVER_TYPE==DataServerType.Sql)
+			if(ConfigInfo.DATASERVER_TYPE==DataServerType.SqlServer)
 				return GetOneFieldSql(ReturnField,Stru,null,(SqlTransaction)Tra.Tra);
-			if(ConfigInfo.DATASERVER_TYPE==DataServerType.Ora)
+			if(ConfigInfo.DATASERVER_TYPE==DataServerType.Oracle)
 				return GetOneFieldOra(ReturnField,Stru,null,(OracleTransaction)Tra.Tra);
 			return null;
 		}
@@ -295,9 +295,9 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 		/// <returns>查询结果第一行第一列的值</returns>
 		public static object GetOneFieldBy(string ReturnField,TblStru Stru,string ConnectionString)
 		{
-			if(ConfigInfo.DATASERVER_TYPE==DataServerType.Sql)
+			if(ConfigInfo.DATASERVER_TYPE==DataServerType.SqlServer)
 				return GetOneFieldSql(ReturnField,Stru,ConnectionString);
-			if(ConfigInfo.DATASERVER_TYPE==DataServerType.Ora)
+			if(ConfigInfo.DATASERVER_TYPE==DataServerType.Oracle)
 				return GetOneFieldOra(ReturnField,Stru,ConnectionString);
 			return null;
 		}
@@ -313,9 +313,9 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 		/// <returns>查询的DataSet对象</returns>
 		public static DataSet GetDataSetBy(TblStru Stru,string ConnectionString)
 		{
-			if(ConfigInfo.DATASERVER_TYPE==DataServerType.Sql)
+			if(ConfigInfo.DATASERVER_TYPE==DataServerType.SqlServer)
 				return GetDataSetSql(Stru,ConnectionString);
-			if(ConfigInfo.DATASERVER_TYPE==DataServerType.Ora)
+			if(ConfigInfo.DATASERVER_TYPE==DataServerType.Oracle)
 				return GetDataSetOra(Stru,ConnectionString);
 			return null;
 		}
@@ -329,9 +329,9 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 		public static DataSet GetDataSetBy(TblStru Stru,BaseTransaction Tra)
 		{
 			if(Tra==null) return null;
-			if(ConfigInfo.DATASERVER_TYPE==DataServerType.Sql)
+			if(ConfigInfo.DATASERVER_TYPE==DataServerType.SqlServer)
 				return GetDataSetSql(Stru,(SqlTransaction)Tra.Tra);
-			if(ConfigInfo.DATASERVER_TYPE==DataServerType.Ora)
+			if(ConfigInfo.DATASERVER_TYPE==DataServerType.Oracle)
 				return GetDataSetOra(Stru,(OracleTransaction)Tra.Tra);
 			return null;
 		}
@@ -357,7 +357,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 			IDataParameter[] Params=null;
 			if(Stru!=null) Params=Stru.Parameters;
 			//创建数据库实例
-			return FillArrayList(BaseDataHelper.ExecuteReaderOfSql(System.Data.CommandType.Text,Sql,ConnectionString,null,Params),DataServerType.Sql);
+			return FillArrayList(BaseDataHelper.ExecuteReaderOfSql(System.Data.CommandType.Text,Sql,ConnectionString,null,Params),DataServerType.SqlServer);
 		}
 		
 		/// <summary>
@@ -399,7 +399,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 			//创建数据库实例
 
 			DataSet tblDataSet=null;			//DataSet用来返回结果集合
-			BaseDataHelper.ExecuteQueryOfSql(ref tblDataSet,System.Data.CommandType.Text,Sql,ConnectionString,null,FLOW_HOLIDAY.TblName,Params);	//执行查询
+			BaseDataHelper.ExecuteQueryOfSql(out tblDataSet,System.Data.CommandType.Text,Sql,ConnectionString,null,FLOW_HOLIDAY.TblName,Params);	//执行查询
 
 			return tblDataSet;
 		}
@@ -423,7 +423,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 			IDataParameter[] Params=null;
 			if(Stru!=null) Params=Stru.Parameters;
 			//创建数据库实例
-			return FillArrayList(BaseDataHelper.ExecuteReaderOfSql(System.Data.CommandType.Text,Sql,null,Tra,Params),DataServerType.Sql);
+			return FillArrayList(BaseDataHelper.ExecuteReaderOfSql(System.Data.CommandType.Text,Sql,null,Tra,Params),DataServerType.SqlServer);
 		}
 
 		/// <summary>
@@ -462,7 +462,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 			if(Stru!=null) Params=Stru.Parameters;
 			//创建数据库实例
 			DataSet tblDataSet=null;			//DataSet用来返回结果集合
-			BaseDataHelper.ExecuteQueryOfSql(ref tblDataSet,System.Data.CommandType.Text,Sql,null,SqlTra,null,Params);	//执行查询
+			BaseDataHelper.ExecuteQueryOfSql(out tblDataSet,System.Data.CommandType.Text,Sql,null,SqlTra,null,Params);	//执行查询
 			return tblDataSet;
 		
 		}
@@ -490,7 +490,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 			IDataParameter[] Params=null;
 			if(Stru!=null) Params=Stru.Parameters;
 			//创建数据库实例
-			return FillArrayList(BaseDataHelper.ExecuteReaderOfOra(System.Data.CommandType.Text,Sql,ConnectionString,null,Params),DataServerType.Ora);
+			return FillArrayList(BaseDataHelper.ExecuteReaderOfOra(System.Data.CommandType.Text,Sql,ConnectionString,null,Params),DataServerType.Oracle);
 		}
 
 		/// <summary>
@@ -532,7 +532,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 			//创建数据库实例
 
 			DataSet tblDataSet=null;			//DataSet用来返回结果集合
-			BaseDataHelper.ExecuteQueryOfOra(ref tblDataSet,System.Data.CommandType.Text,Sql,ConnectionString,null,FLOW_HOLIDAY.TblName,Params);	//执行查询
+			BaseDataHelper.ExecuteQueryOfOra(out tblDataSet,System.Data.CommandType.Text,Sql,ConnectionString,null,FLOW_HOLIDAY.TblName,Params);	//执行查询
 
 			return tblDataSet;
 		}
@@ -556,7 +556,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 			IDataParameter[] Params=null;
 			if(Stru!=null) Params=Stru.Parameters;
 			//创建数据库实例
-			return FillArrayList(BaseDataHelper.ExecuteReaderOfOra(System.Data.CommandType.Text,Sql,null,OraTra,Params),DataServerType.Ora);
+			return FillArrayList(BaseDataHelper.ExecuteReaderOfOra(System.Data.CommandType.Text,Sql,null,OraTra,Params),DataServerType.Oracle);
 		}
 
 		/// <summary>
@@ -595,7 +595,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 			if(Stru!=null) Params=Stru.Parameters;
 			//创建数据库实例
 			DataSet tblDataSet=null;			//DataSet用来返回结果集合
-			BaseDataHelper.ExecuteQueryOfOra(ref tblDataSet,System.Data.CommandType.Text,Sql,null,OraTra,null,Params);	//执行查询
+			BaseDataHelper.ExecuteQueryOfOra(out tblDataSet,System.Data.CommandType.Text,Sql,null,OraTra,null,Params);	//执行查询
 			return tblDataSet;
 		}
 		#endregion
@@ -673,7 +673,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 		public bool Save(string ConnectionString,WebTransaction Tra)
 		{
 			int i=0;
-			if(ConfigInfo.DATASERVER_TYPE==DataServerType.Sql)			//SQLSERVER数据库处理
+			if(ConfigInfo.DATASERVER_TYPE==DataServerType.SqlServer)			//SQLSERVER数据库处理
 			{
 				if(this.isNewRecord)
 				{
@@ -701,7 +701,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 				}
 			}
 
-			if(ConfigInfo.DATASERVER_TYPE==DataServerType.Ora)			//ORACLE数据库处理
+			if(ConfigInfo.DATASERVER_TYPE==DataServerType.Oracle)			//ORACLE数据库处理
 			{
 				if(this.isNewRecord)
 				{

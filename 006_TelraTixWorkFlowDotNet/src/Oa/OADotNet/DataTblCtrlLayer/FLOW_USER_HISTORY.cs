@@ -68,11 +68,11 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 
         public static System.Collections.ArrayList GetArrayListBy(TblStru Stru, string ConnectionString)
         {
-            if (ConfigInfo.DATASERVER_TYPE == DataServerType.SQLSERVER)
+            if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
                 return GetArrayListSql(Stru, ConnectionString);
             else
             {
-                 if (ConfigInfo.DATASERVER_TYPE == DataServerType.ORACLE)
+                 if (ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
                     return GetArrayListOra(Stru, ConnectionString);
                  else
                      return null;
@@ -82,11 +82,11 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 
         public static DataSet GetDataSetBy(TblStru Stru, string ConnectionString)
         {
-            if (ConfigInfo.DATASERVER_TYPE == DataServerType.SQLSERVER)
+            if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
                 return GetDataSetSql(Stru, ConnectionString);
             else
             {
-                 if (ConfigInfo.DATASERVER_TYPE == DataServerType.ORACLE)
+                 if (ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
                    return GetDataSetOra(Stru, ConnectionString);
                  else
                      return null;
@@ -98,11 +98,11 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
             if (Tra == null)
                 return null;
 
-            if (ConfigInfo.DATASERVER_TYPE == DataServerType.SQLSERVER)
+            if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
                 return GetArrayListSql(Stru, (SqlTransaction)Tra.Tra);
             else
             {
-                if (ConfigInfo.DATASERVER_TYPE == DataServerType.ORACLE)
+                if (ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
                     return GetArrayListOra(Stru, (OracleTransaction)Tra.Tra);
                 else
                     return null;
@@ -114,11 +114,11 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
             if(Tra==null)
             return null;
 
-            if (ConfigInfo.DATASERVER_TYPE == DataServerType.SQLSERVER)
+            if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
                 return GetOneFieldSql(ReturnField,Stru, null, (SqlTransaction)Tra.Tra);
             else
             {
-                 if (ConfigInfo.DATASERVER_TYPE == DataServerType.ORACLE)
+                 if (ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
                     return GetOneFieldOra(ReturnField,Stru, null, (OracleTransaction)Tra.Tra);
                  else
                      return null;
@@ -127,11 +127,11 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 
         public static Object GetOneFieldBy(String ReturnField,TblStru Stru, string ConnectionString)
         {
-            if (ConfigInfo.DATASERVER_TYPE == DataServerType.SQLSERVER)
+            if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
                 return GetOneFieldSql(ReturnField,Stru, ConnectionString);
             else
             {
-                 if (ConfigInfo.DATASERVER_TYPE == DataServerType.ORACLE)
+                 if (ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
                     return GetOneFieldOra(ReturnField,Stru, ConnectionString);
                  else
                      return null;
@@ -142,11 +142,11 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
         {
             if(Tra==null)
             return null;
-            if (ConfigInfo.DATASERVER_TYPE == DataServerType.SQLSERVER)
+            if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
                 return GetDataSetSql(Stru, (SqlTransaction)Tra.Tra);
             else
             {
-                 if (ConfigInfo.DATASERVER_TYPE == DataServerType.ORACLE)
+                 if (ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
                      return GetDataSetOra(Stru, (OracleTransaction)Tra.Tra);
                  else
                      return null;
@@ -165,7 +165,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
     	        m_Parameters = Stru.Parameters;  
             #endregion
             IDataReader m_Reader=BaseDataHelper.ExecuteReaderOfSql(CommandType.Text, m_CommandText, ConnectionString,null,m_Parameters);
-            return FillArrayList(m_Reader,DataServerType.SQLSERVER);
+            return FillArrayList(m_Reader,DataServerType.SqlServer);
          
 
         }
@@ -211,7 +211,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
     	        m_Parameters = Stru.Parameters;  
             #endregion
             IDataReader m_Reader=BaseDataHelper.ExecuteReaderOfSql(CommandType.Text, m_CommandText,  null, Tra,m_Parameters);
-            return FillArrayList(m_Reader,DataServerType.SQLSERVER);
+            return FillArrayList(m_Reader,DataServerType.SqlServer);
         }
         public static Object GetOneFieldSql(String ReturnField,TblStru Stru, string ConnectionString, SqlTransaction SqlTra)
         {
@@ -257,7 +257,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
             #endregion
 
             IDataReader m_Reader = BaseDataHelper.ExecuteReaderOfOra(CommandType.Text, m_CommandText,  ConnectionString,null,m_Parameters);
-            return FillArrayList(m_Reader, DataServerType.ORACLE);
+            return FillArrayList(m_Reader, DataServerType.Oracle);
 
 
         }
@@ -302,7 +302,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
             #endregion   
 
             IDataReader m_Reader = BaseDataHelper.ExecuteReaderOfOra(CommandType.Text, m_CommandText, null, Tra, m_Parameters);
-            System.Collections.ArrayList Return_Array = FillArrayList(m_Reader, DataServerType.ORACLE);
+            System.Collections.ArrayList Return_Array = FillArrayList(m_Reader, DataServerType.Oracle);
             return Return_Array;
         }
         public static Object GetOneFieldOra(String ReturnField,TblStru Stru, string ConnectionString,OracleTransaction OraTra)
@@ -407,11 +407,11 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 
         public bool Save(string ConnectionString)
         {
-            return base.Save(ConnectionString, null);
+            return Save(ConnectionString, null);
         }
         public bool Save(WebTransaction Tra)
         {
-            return base.Save(null, Tra);
+            return Save(null, Tra);
         }
         #endregion
 

@@ -219,7 +219,7 @@ namespace TelraTix.RuleLib
 				ora_p_assemblyPath.OracleType = OracleType.Blob;
 				p_assemblyPath = ora_p_assemblyPath;
 			}
-			else if (OWS.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.SQLServer)
+			else if (OWS.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.SqlServer)
 			{
 				SqlParameter qry_p_assemblyPath = new SqlParameter();
 				qry_p_assemblyPath.SqlDbType = SqlDbType.Image;  //先 Image
@@ -238,7 +238,7 @@ namespace TelraTix.RuleLib
 			{
 				BDH.ExecuteNonQueryOfOra(CommandType.Text, commandText, OWS.ConfigInfo.CONNECTION_STRING, null, (OracleParameter)p_assemblyPath);
 			}
-			else if (OWS.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.SQLServer)
+			else if (OWS.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.SqlServer)
 			{
 				BDH.ExecuteNonQueryOfSql(CommandType.Text, commandText, OWS.ConfigInfo.CONNECTION_STRING, null, (SqlParameter)p_assemblyPath);
 			}

@@ -329,18 +329,18 @@ namespace TelraTix.RuleLib
 
         public static System.Collections.ArrayList GetArrayListBy(TblStru Stru, string ConnectionString)
         {
-            if (ConfigInfo.DATASERVER_TYPE == DataServerType.SQL_SERVER)
+            if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
                 return GetArrayListSql(Stru, ConnectionString);
-            else if (ConfigInfo.DATASERVER_TYPE == DataServerType.ORACLE)
+            else if (ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
                 return GetArrayListOra(Stru, ConnectionString);
             return null;
         }
 
         public static DataSet GetDataSetBy(TblStru Stru, string ConnectionString)
         {
-            if (ConfigInfo.DATASERVER_TYPE == DataServerType.SQL_SERVER)
+            if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
                 return GetDataSetSql(Stru, ConnectionString);
-            else if (ConfigInfo.DATASERVER_TYPE == DataServerType.ORACLE)
+            else if (ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
                 return GetDataSetOra(Stru, ConnectionString);
             return null;
         }
@@ -348,9 +348,9 @@ namespace TelraTix.RuleLib
         public static System.Collections.ArrayList GetArrayListBy(TblStru Stru, BaseTransaction Tra)
         {
             if (Tra == null) return null;
-            if (ConfigInfo.DATASERVER_TYPE == DataServerType.SQL_SERVER)
+            if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
                 return GetArrayListSql(Stru, (SqlTransaction)Tra.Tra);
-            else if (ConfigInfo.DATASERVER_TYPE == DataServerType.ORACLE)
+            else if (ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
                 return GetArrayListOra(Stru, (OracleTransaction)Tra.Tra);
             return null;
         }
@@ -358,18 +358,18 @@ namespace TelraTix.RuleLib
         public static object GetOneFieldBy(string ReturnField, TblStru Stru, BaseTransaction Tra)
         {
             if (Tra == null) return null;
-            if (ConfigInfo.DATASERVER_TYPE == DataServerType.SQL_SERVER)
+            if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
                 return GetOneFieldSql(ReturnField, Stru, null, (SqlTransaction)Tra.Tra);
-            else if (ConfigInfo.DATASERVER_TYPE == DataServerType.ORACLE)
+            else if (ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
                 return GetOneFieldOra(ReturnField, Stru, null, (OracleTransaction)Tra.Tra);
             return null;
         }
 
         public static object GetOneFieldBy(string ReturnField, TblStru Stru, string ConnectionString)
         {
-            if (ConfigInfo.DATASERVER_TYPE == DataServerType.SQL_SERVER)
+            if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
                 return GetOneFieldSql(ReturnField, Stru, ConnectionString);
-            else if (ConfigInfo.DATASERVER_TYPE == DataServerType.ORACLE)
+            else if (ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
                 return GetOneFieldOra(ReturnField, Stru, ConnectionString);
             return null;
         }
@@ -377,9 +377,9 @@ namespace TelraTix.RuleLib
         public static DataSet GetDataSetBy(TblStru Stru, BaseTransaction Tra)
         {
             if (Tra == null) return null;
-            if (ConfigInfo.DATASERVER_TYPE == DataServerType.SQL_SERVER)
+            if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
                 return GetDataSetSql(Stru, (SqlTransaction)Tra.Tra);
-            else if (ConfigInfo.DATASERVER_TYPE == DataServerType.ORACLE)
+            else if (ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
                 return GetDataSetOra(Stru, (OracleTransaction)Tra.Tra);
             return null;
         }
@@ -396,7 +396,7 @@ namespace TelraTix.RuleLib
                 sqlStr += " where " + Stru.ParameterSQL;
             IDataParameter[] cmdParms = null;
             if (Stru != null) cmdParms = Stru.Parameters;
-            return FillArrayList(BaseDataHelper.ExecuteReaderOfSql(CommandType.Text, sqlStr, ConnectionString, null, cmdParms), DataServerType.SQL_SERVER);
+            return FillArrayList(BaseDataHelper.ExecuteReaderOfSql(CommandType.Text, sqlStr, ConnectionString, null, cmdParms), DataServerType.SqlServer);
         }
 
         public static object GetOneFieldSql(string ReturnField, TblStru Stru, string ConnectionString)
@@ -428,7 +428,7 @@ namespace TelraTix.RuleLib
                 sqlStr += " where " + Stru.ParameterSQL;
             IDataParameter[] cmdParms = null;
             if (Stru != null) cmdParms = Stru.Parameters;
-            return FillArrayList(BaseDataHelper.ExecuteReaderOfSql(CommandType.Text, sqlStr, null, Tra, cmdParms), DataServerType.SQL_SERVER);
+            return FillArrayList(BaseDataHelper.ExecuteReaderOfSql(CommandType.Text, sqlStr, null, Tra, cmdParms), DataServerType.SqlServer);
         }
 
         public static object GetOneFieldSql(string ReturnField, TblStru Stru, string ConnectionString, SqlTransaction SqlTra)
@@ -467,7 +467,7 @@ namespace TelraTix.RuleLib
                 sqlStr += " where " + Stru.ParameterSQL;
             IDataParameter[] cmdParms = null;
             if (Stru != null) cmdParms = Stru.Parameters;
-            return FillArrayList(BaseDataHelper.ExecuteReaderOfOra(CommandType.Text, sqlStr, ConnectionString, null, cmdParms), DataServerType.ORACLE);
+            return FillArrayList(BaseDataHelper.ExecuteReaderOfOra(CommandType.Text, sqlStr, ConnectionString, null, cmdParms), DataServerType.Oracle);
         }
 
         public static object GetOneFieldOra(string ReturnField, TblStru Stru, string ConnectionString)
@@ -500,7 +500,7 @@ namespace TelraTix.RuleLib
             IDataParameter[] cmdParms = null;
             if (Stru != null) cmdParms = Stru.Parameters;
             System.Collections.ArrayList rs;
-            rs = FillArrayList(BaseDataHelper.ExecuteReaderOfOra(CommandType.Text, sqlStr, null, Tra, cmdParms), DataServerType.ORACLE);
+            rs = FillArrayList(BaseDataHelper.ExecuteReaderOfOra(CommandType.Text, sqlStr, null, Tra, cmdParms), DataServerType.Oracle);
             return rs;
         }
 
@@ -587,7 +587,7 @@ namespace TelraTix.RuleLib
         public bool Save(string ConnectionString, WebTransaction Tra)
         {
             int iRowEffect = 0;
-            if (ConfigInfo.DATASERVER_TYPE == DataServerType.SQL_SERVER)
+            if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
             {
                 if (isNewRecord == true)
                 {
@@ -607,7 +607,7 @@ namespace TelraTix.RuleLib
                     else iRowEffect = UpdateOfSql(ConnectionString, (SqlTransaction)((BaseTransaction)Tra).Tra);
                 }
             }
-            else if (ConfigInfo.DATASERVER_TYPE == DataServerType.ORACLE)
+            else if (ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
             {
                 if (isNewRecord == true)
                 {
@@ -812,7 +812,7 @@ namespace TelraTix.RuleLib
                 if (m_GuiZeID != null)
                     iRowEffect = BaseDataHelper.ExecuteNonQueryOfSql(cmd, ConnectionString, SqlTra);
                 else
-                    m_GuiZeID = BaseDataHelper.GetAotuAddColValue(ref iRowEffect, ConnectionString, SqlTra, cmd);
+                    m_GuiZeID = BaseDataHelper.GetAotuAddColValue(out iRowEffect, ConnectionString, SqlTra, cmd);
                 return iRowEffect;
             }
         }

@@ -424,11 +424,11 @@ namespace TelraTix.Components.DataTblCtrlLayer
 		/// <returns>System.Collections.ArrayList</returns>
         public static ArrayList GetArrayListBy(SYSPAGETOOLS.TblStru Stru, string ConnectionString)
 		{
-			if (ConfigInfo.DATASERVER_TYPE == DataServerType.SQLSERVER)
+			if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
 			{
                 return GetArrayListSql(Stru, ConnectionString);
 			}
-            else if (ConfigInfo.DATASERVER_TYPE == DataServerType.ORACLE)
+            else if (ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
 			{
                 return GetArrayListOra(Stru, ConnectionString);
 			}
@@ -441,11 +441,11 @@ namespace TelraTix.Components.DataTblCtrlLayer
         /// <returns>System.Data.DataSet</returns>
         public static DataSet GetDataSetBy(SYSPAGETOOLS.TblStru Stru, string ConnectionString)
         {
-            if (ConfigInfo.DATASERVER_TYPE == DataServerType.SQLSERVER)
+            if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
             {
                 return GetDataSetSql(Stru, ConnectionString);
             }
-            else if (ConfigInfo.DATASERVER_TYPE == DataServerType.ORACLE)
+            else if (ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
             {
                 return GetDataSetOra(Stru, ConnectionString);
             }
@@ -462,11 +462,11 @@ namespace TelraTix.Components.DataTblCtrlLayer
 		{
 			if (Tra == null)
 				return null ;
-            if (ConfigInfo.DATASERVER_TYPE == DataServerType.SQLSERVER)
+            if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
 			{
                 return GetArrayListSql(Stru, (SqlTransaction)Tra.Tra);
 			}
-            else if (ConfigInfo.DATASERVER_TYPE == DataServerType.ORACLE)
+            else if (ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
 			{
                 return GetArrayListOra(Stru, (OracleTransaction)Tra.Tra);
 			}
@@ -483,11 +483,11 @@ namespace TelraTix.Components.DataTblCtrlLayer
 		{
             if (Tra == null)
                 return null;
-			if (ConfigInfo.DATASERVER_TYPE == DataServerType.SQLSERVER)
+			if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
 			{
                 return GetOneFieldSql(ReturnField, Stru, null, (SqlTransaction)Tra.Tra);
 			}
-			else if (ConfigInfo.DATASERVER_TYPE == DataServerType.ORACLE)
+			else if (ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
 			{
                 return GetOneFieldOra(ReturnField, Stru, null, (OracleTransaction)Tra.Tra);
 			}
@@ -502,11 +502,11 @@ namespace TelraTix.Components.DataTblCtrlLayer
         /// <returns>System.Object</returns>
         public static object GetOneFieldBy(string ReturnField, SYSPAGETOOLS.TblStru Stru, string  ConnectionString)
         {
-            if (ConfigInfo.DATASERVER_TYPE == DataServerType.SQLSERVER)
+            if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
             {
                 return GetOneFieldSql(ReturnField, Stru, ConnectionString);
             }
-            else if (ConfigInfo.DATASERVER_TYPE == DataServerType.ORACLE)
+            else if (ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
             {
                 return GetOneFieldOra(ReturnField, Stru, ConnectionString);
             }
@@ -522,11 +522,11 @@ namespace TelraTix.Components.DataTblCtrlLayer
 		{
 			if (Tra == null)
 				return null ;
-			if (ConfigInfo.DATASERVER_TYPE == DataServerType.SQLSERVER)
+			if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
 			{
                 return GetDataSetSql(Stru, (SqlTransaction)Tra.Tra);
 			}
-            else if (ConfigInfo.DATASERVER_TYPE == DataServerType.ORACLE)
+            else if (ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
 			{
                 return GetDataSetOra(Stru, (OracleTransaction)Tra.Tra);
 			}
@@ -549,7 +549,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 			if(Stru!=null)
 				prams = Stru.Parameters;
 
-            return FillArrayList(BaseDataHelper.ExecuteReaderOfSql(CommandType.Text, Sql, ConnectionString, null, prams), DataServerType.SQLSERVER);
+            return FillArrayList(BaseDataHelper.ExecuteReaderOfSql(CommandType.Text, Sql, ConnectionString, null, prams), DataServerType.SqlServer);
         }
 
 		/// <summary>
@@ -607,7 +607,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 			if(Stru!=null)
 				prams = Stru.Parameters;
 
-            return FillArrayList(BaseDataHelper.ExecuteReaderOfSql(CommandType.Text, Sql, null, Tra, prams), DataServerType.SQLSERVER);
+            return FillArrayList(BaseDataHelper.ExecuteReaderOfSql(CommandType.Text, Sql, null, Tra, prams), DataServerType.SqlServer);
 		}
 
 		/// <summary>
@@ -665,7 +665,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 			if(Stru!=null)
 				prams = Stru.Parameters;
 
-            return FillArrayList(BaseDataHelper.ExecuteReaderOfOra(CommandType.Text, Sql, ConnectionString, null, prams), DataServerType.ORACLE);
+            return FillArrayList(BaseDataHelper.ExecuteReaderOfOra(CommandType.Text, Sql, ConnectionString, null, prams), DataServerType.Oracle);
 		}
 
 		/// <summary>
@@ -724,7 +724,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 				prams = Stru.Parameters;
 
 			ArrayList al;
-			al = FillArrayList(BaseDataHelper.ExecuteReaderOfOra(CommandType.Text, Sql, null, Tra, prams), DataServerType.ORACLE);
+			al = FillArrayList(BaseDataHelper.ExecuteReaderOfOra(CommandType.Text, Sql, null, Tra, prams), DataServerType.Oracle);
 			return al;
 		}
 
@@ -834,7 +834,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
         {
             int DbResult = 0 ;
 
-            if (ConfigInfo.DATASERVER_TYPE == DataServerType.SQLSERVER)
+            if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
             {
                 if (isNewRecord)
                 {
@@ -858,7 +858,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                         DbResult = UpdateOfSql(ConnectionString, (SqlTransaction)Tra.Tra);
                 }
             }
-            else if (ConfigInfo.DATASERVER_TYPE == DataServerType.ORACLE)
+            else if (ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
             {
                 if (isNewRecord)
                 {

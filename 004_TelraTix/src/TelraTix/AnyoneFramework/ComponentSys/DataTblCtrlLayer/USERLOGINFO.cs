@@ -512,9 +512,9 @@ namespace TelraTix.Components.DataTblCtrlLayer
 		/// <returns>数组列表，查询出的结果</returns>
 		public static System.Collections.ArrayList GetArrayListBy(USERLOGINFO.TblStru Stru,string ConnectionString)
 		{
-			if(TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.MSSQL)
+			if(TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.SqlServer)
 				return GetArrayListSql(Stru,ConnectionString);
-			if(TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.ORACLE)
+			if(TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.Oracle)
 				return GetArrayListOra(Stru,ConnectionString);
 			return null;
 		}
@@ -527,9 +527,9 @@ namespace TelraTix.Components.DataTblCtrlLayer
 		/// <returns>返回的数据集（dataset）</returns>
 		public static System.Data.DataSet GetDataSetBy(USERLOGINFO.TblStru Stru,string ConnectionString)
 		{
-			if(TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.MSSQL)
+			if(TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.SqlServer)
 				return GetDataSetSql(Stru,ConnectionString);
-			if(TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.ORACLE)
+			if(TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.Oracle)
 				return GetDataSetOra(Stru,ConnectionString);
 			return null;
 		}
@@ -544,9 +544,9 @@ namespace TelraTix.Components.DataTblCtrlLayer
 		{
 			if(Tra == null)
 				return null;
-			if(TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.MSSQL)
+			if(TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.SqlServer)
 				return GetArrayListSql(Stru,(System.Data.SqlClient.SqlTransaction)Tra.Tra);
-			if(TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.ORACLE)
+			if(TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.Oracle)
 				return GetArrayListOra(Stru,(System.Data.OracleClient.OracleTransaction)Tra.Tra);
 			return null;
 		} 
@@ -562,9 +562,9 @@ namespace TelraTix.Components.DataTblCtrlLayer
 		{
 			if(Tra == null)
 				return null;
-			if(TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.MSSQL)
+			if(TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.SqlServer)
 				return GetOneFieldSql(ReturnField,Stru,null,(System.Data.SqlClient.SqlTransaction)Tra.Tra);
-			if(TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.ORACLE)
+			if(TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.Oracle)
 				return GetOneFieldOra(ReturnField,Stru,null,(System.Data.OracleClient.OracleTransaction)Tra.Tra);
 			return null;
 		}
@@ -578,9 +578,9 @@ namespace TelraTix.Components.DataTblCtrlLayer
 		/// <returns>字段的值</returns>
 		public static object GetOneFieldBy(string ReturnField,USERLOGINFO.TblStru Stru,string ConnectionString)
 		{
-			if(TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.MSSQL)
+			if(TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.SqlServer)
 				return GetOneFieldSql(ReturnField,Stru,ConnectionString);
-			if(TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.ORACLE)
+			if(TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.Oracle)
 				return GetOneFieldOra(ReturnField,Stru,ConnectionString);
 			return null;
 		}
@@ -595,9 +595,9 @@ namespace TelraTix.Components.DataTblCtrlLayer
 		{
 			if(Tra == null)
 				return null;
-			if(TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.MSSQL)
+			if(TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.SqlServer)
 				return GetDataSetSql(Stru,(System.Data.SqlClient.SqlTransaction)Tra.Tra);
-			if(TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.ORACLE)
+			if(TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.Oracle)
 				return GetDataSetOra(Stru,(System.Data.OracleClient.OracleTransaction)Tra.Tra);
 			return null;
 		}
@@ -620,7 +620,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 			if(Stru != null)
 				parameters = Stru.Parameters;
 			
-			return FillArrayList(TelraTix.DBBase.BaseDataHelper.ExecuteReaderOfSql(CommandType.Text,Sql,ConnectionString,(System.Data.SqlClient.SqlTransaction)null,parameters),TelraTix.DBBase.DataServerType.MSSQL);
+			return FillArrayList(TelraTix.DBBase.BaseDataHelper.ExecuteReaderOfSql(CommandType.Text,Sql,ConnectionString,(System.Data.SqlClient.SqlTransaction)null,parameters),TelraTix.DBBase.DataServerType.SqlServer);
 		}
 
 		/// <summary>
@@ -680,7 +680,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 			if(Stru != null)
 				parameters = Stru.Parameters;
 			
-			return FillArrayList(TelraTix.DBBase.BaseDataHelper.ExecuteReaderOfSql(CommandType.Text,Sql,null,Tra,parameters),TelraTix.DBBase.DataServerType.MSSQL);
+			return FillArrayList(TelraTix.DBBase.BaseDataHelper.ExecuteReaderOfSql(CommandType.Text,Sql,null,Tra,parameters),TelraTix.DBBase.DataServerType.SqlServer);
 
 		}
 
@@ -741,7 +741,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 			System.Data.IDataParameter[] parameters = null; 
 			if(Stru != null)
 				parameters = Stru.Parameters;
-			return FillArrayList(TelraTix.DBBase.BaseDataHelper.ExecuteReaderOfOra(CommandType.Text,Sql,ConnectionString,(System.Data.OracleClient.OracleTransaction)null,parameters),TelraTix.DBBase.DataServerType.ORACLE);
+			return FillArrayList(TelraTix.DBBase.BaseDataHelper.ExecuteReaderOfOra(CommandType.Text,Sql,ConnectionString,(System.Data.OracleClient.OracleTransaction)null,parameters),TelraTix.DBBase.DataServerType.Oracle);
 		}
 
 
@@ -799,7 +799,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 			System.Data.IDataParameter[] parameters = null;
 			if(Stru != null)
 				parameters = Stru.Parameters;
-			System.Collections.ArrayList array=FillArrayList(TelraTix.DBBase.BaseDataHelper.ExecuteReaderOfOra(CommandType.Text,Sql,null,Tra,parameters),TelraTix.DBBase.DataServerType.ORACLE);
+			System.Collections.ArrayList array=FillArrayList(TelraTix.DBBase.BaseDataHelper.ExecuteReaderOfOra(CommandType.Text,Sql,null,Tra,parameters),TelraTix.DBBase.DataServerType.Oracle);
 			return array;
 		}
 
@@ -923,7 +923,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 		public bool Save(string ConnectionString,WebTransaction Tra)
 		{
 			int result = 0;
-			if (ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.MSSQL)
+			if (ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.SqlServer)
 			{
 				//*************************** sqlserver数据库操作 ********
 
@@ -955,7 +955,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 				//*************************** oracle数据库操作 ********
 
 				//调用执行插入或更新程序
-				if(ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.ORACLE)//针对oracle的数据进行的处理
+				if(ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.Oracle)//针对oracle的数据进行的处理
 				{
 					//数据已经存在数据库里，更新数据库
 					if (!base.isNewRecord)

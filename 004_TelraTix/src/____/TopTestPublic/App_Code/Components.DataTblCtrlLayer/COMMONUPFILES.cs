@@ -409,9 +409,9 @@ namespace TelraTix.Components.DataTblCtrlLayer
 
 		public static ArrayList GetArrayListBy(TblStru Stru,string ConnectionString)
 		{
-            if (TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.SQLSERVER)
+            if (TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.SqlServer)
 				return GetArrayListSql(Stru,ConnectionString);
-            if (TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.ORACLE)
+            if (TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.Oracle)
 				return GetArrayListOra(Stru,ConnectionString);
 			return null;
 		}
@@ -421,9 +421,9 @@ namespace TelraTix.Components.DataTblCtrlLayer
 		/// </summary>
 		public static DataSet GetDataSetBy(TblStru Stru,string ConnectionString)
 		{
-            if (TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.SQLSERVER)
+            if (TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.SqlServer)
 				return GetDataSetSql(Stru,ConnectionString);
-            if (TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.ORACLE)
+            if (TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.Oracle)
 				return GetDataSetOra(Stru,ConnectionString);
 			return null;
 		}
@@ -436,9 +436,9 @@ namespace TelraTix.Components.DataTblCtrlLayer
 			if(Tra == null)
 				return null;
 
-            if (TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.SQLSERVER)
+            if (TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.SqlServer)
 				return GetArrayListSql(Stru,(System.Data.SqlClient.SqlTransaction)Tra.Tra);
-            if (TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.ORACLE)
+            if (TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.Oracle)
 				return GetArrayListOra(Stru,(System.Data.OracleClient.OracleTransaction)Tra.Tra);
 
 			return null;
@@ -455,9 +455,9 @@ namespace TelraTix.Components.DataTblCtrlLayer
 			if(Tra == null)
 				return null;
 
-            if (TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.SQLSERVER)
+            if (TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.SqlServer)
 				return GetOneFieldSql(ReturnField,Stru,null,(SqlTransaction)Tra.Tra);
-            if (TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.ORACLE)
+            if (TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.Oracle)
 				return GetOneFieldOra(ReturnField,Stru,null,(OracleTransaction)Tra.Tra);
 			return null;
 		}
@@ -470,9 +470,9 @@ namespace TelraTix.Components.DataTblCtrlLayer
 		/// <returns></returns>
 		public static object GetOneFieldBy(string ReturnField, TblStru Stru, string ConnectionString)
 		{
-            if (TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.SQLSERVER)
+            if (TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.SqlServer)
 				return GetOneFieldSql(ReturnField,Stru,ConnectionString);
-            if (TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.ORACLE)
+            if (TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.Oracle)
 				return GetOneFieldOra(ReturnField,Stru,ConnectionString);
 			return null;
 		}
@@ -485,9 +485,9 @@ namespace TelraTix.Components.DataTblCtrlLayer
 			if(Tra == null)
 				return null;
 
-            if (TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.SQLSERVER)
+            if (TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.SqlServer)
 				return GetDataSetSql(Stru,(System.Data.SqlClient.SqlTransaction)Tra.Tra);
-            if (TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.ORACLE)
+            if (TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.Oracle)
 				return GetDataSetOra(Stru,(OracleTransaction)Tra.Tra);
 			return null;
 		}
@@ -512,7 +512,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 
 
             System.Data.IDataReader Reader = DBBase.BaseDataHelper.ExecuteReaderOfSql(CommandType.Text, sqlstr, ConnectionString, null, oParams);
-            return FillArrayList(Reader, DBBase.DataServerType.SQLSERVER);
+            return FillArrayList(Reader, DBBase.DataServerType.SqlServer);
 
         }
 
@@ -548,7 +548,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 
 
             DataSet oDataSet = null;
-            DBBase.BaseDataHelper.ExecuteQueryOfSql(ref oDataSet, CommandType.Text, sqlstr, ConnectionString, null, TblName, oParams);
+            DBBase.BaseDataHelper.ExecuteQueryOfSql(out oDataSet, CommandType.Text, sqlstr, ConnectionString, null, TblName, oParams);
             return oDataSet;
         }
 
@@ -568,7 +568,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 				oParams = Stru.Parameters;
 
             System.Data.IDataReader Reader = DBBase.BaseDataHelper.ExecuteReaderOfSql(CommandType.Text, sqlstr, null, Tra, oParams);
-            return FillArrayList(Reader, DBBase.DataServerType.SQLSERVER);
+            return FillArrayList(Reader, DBBase.DataServerType.SqlServer);
 		}
 
 		public static object GetOneFieldSql(string ReturnField, TblStru Stru, string ConnectionString,SqlTransaction SqlTra)
@@ -602,7 +602,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 
 
 			DataSet oDataSet = null;
-            DBBase.BaseDataHelper.ExecuteQueryOfSql(ref oDataSet, CommandType.Text, sqlstr, null, SqlTra, null, oParams);
+            DBBase.BaseDataHelper.ExecuteQueryOfSql(out oDataSet, CommandType.Text, sqlstr, null, SqlTra, null, oParams);
 			return oDataSet;
 		}
 		#endregion
@@ -626,7 +626,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
             
 
             System.Data.IDataReader Reader = DBBase.BaseDataHelper.ExecuteReaderOfOra(CommandType.Text, sqlstr, ConnectionString, null, oParams);
-            return FillArrayList(Reader, DBBase.DataServerType.ORACLE);
+            return FillArrayList(Reader, DBBase.DataServerType.Oracle);
         }
 
         public static object GetOneFieldOra(string ReturnField, TblStru Stru, string ConnectionString)
@@ -661,7 +661,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 
   
             DataSet oDataSet = null;
-            DBBase.BaseDataHelper.ExecuteQueryOfOra(ref oDataSet,  CommandType.Text, sqlstr, ConnectionString, null, TblName, oParams);
+            DBBase.BaseDataHelper.ExecuteQueryOfOra(out oDataSet,  CommandType.Text, sqlstr, ConnectionString, null, TblName, oParams);
             return oDataSet;
         }
 
@@ -680,7 +680,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                 oParams = Stru.Parameters;
 
             System.Data.IDataReader Reader = DBBase.BaseDataHelper.ExecuteReaderOfOra(CommandType.Text, sqlstr, null, Tra, oParams);
-            ArrayList myList = FillArrayList(Reader, DBBase.DataServerType.ORACLE);
+            ArrayList myList = FillArrayList(Reader, DBBase.DataServerType.Oracle);
             return myList;
         }
 		public static object GetOneFieldOra(string ReturnField, TblStru Stru, string ConnectionString,OracleTransaction OraTra)
@@ -714,7 +714,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 
 
 			DataSet oDataSet = null;
-            DBBase.BaseDataHelper.ExecuteQueryOfOra(ref oDataSet, CommandType.Text, sqlstr, null, OraTra, null, oParams);
+            DBBase.BaseDataHelper.ExecuteQueryOfOra(out oDataSet, CommandType.Text, sqlstr, null, OraTra, null, oParams);
 			return oDataSet;
 		}
 		#endregion
@@ -766,7 +766,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
         public bool Save(string ConnectionString,TelraTix.WebSysModule.WebTransaction Tra)
         {
             int iRet = 0;
-            if (TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.SQLSERVER)
+            if (TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.SqlServer)
             {
                 if (isNewRecord == true)
                 {
@@ -792,7 +792,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                 }
             }
 
-            if (TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.ORACLE)
+            if (TelraTix.WebSysModule.ConfigInfo.DATASERVER_TYPE == TelraTix.DBBase.DataServerType.Oracle)
             {
                 if (isNewRecord == true)
                 {

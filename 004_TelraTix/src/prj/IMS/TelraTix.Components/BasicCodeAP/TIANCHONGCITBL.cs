@@ -547,7 +547,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
       if(Stru!=null) Parameters = Stru.Parameters;
       
       DataSet mbrDataSet = new DataSet();
-      BaseDataHelper.ExecuteQueryOfSql(ref mbrDataSet, CommandType.Text, strSql, ConnectionString, null, TblName, Parameters);
+      BaseDataHelper.ExecuteQueryOfSql(out mbrDataSet, CommandType.Text, strSql, ConnectionString, null, TblName, Parameters);
       return mbrDataSet;
     }
     #endregion 
@@ -590,7 +590,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
       if(Stru!=null) Parameters = Stru.Parameters;
       
       DataSet mbrDataSet = new DataSet();
-      BaseDataHelper.ExecuteQueryOfSql(ref mbrDataSet, CommandType.Text, strSql, null, SqlTra, null, Parameters);
+      BaseDataHelper.ExecuteQueryOfSql(out mbrDataSet, CommandType.Text, strSql, null, SqlTra, null, Parameters);
       return mbrDataSet;
     }
     #endregion
@@ -635,7 +635,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
       if(Stru!=null) Parameters = Stru.Parameters;
       
       DataSet mbrDataSet = new DataSet();
-      BaseDataHelper.ExecuteQueryOfOra(ref mbrDataSet, CommandType.Text, strSql, ConnectionString, null, TblName, Parameters);
+      BaseDataHelper.ExecuteQueryOfOra(out mbrDataSet, CommandType.Text, strSql, ConnectionString, null, TblName, Parameters);
       return mbrDataSet;
     }
     #endregion 
@@ -679,7 +679,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
       if(Stru!=null) Parameters = Stru.Parameters;
       
       DataSet mbrDataSet = new DataSet();
-      BaseDataHelper.ExecuteQueryOfOra(ref mbrDataSet, CommandType.Text, strSql, null, OraTra, null, Parameters);
+      BaseDataHelper.ExecuteQueryOfOra(out mbrDataSet, CommandType.Text, strSql, null, OraTra, null, Parameters);
       return mbrDataSet;
     }
     #endregion
@@ -967,7 +967,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
           oldResultValue = BaseDataHelper.ExecuteNonQueryOfSql(oldCommand, ConnectionString, SqlTra);
         else
         {
-          m_ID0 = BaseDataHelper.GetAotuAddColValue(ref oldResultValue, ConnectionString, SqlTra, oldCommand);
+          m_ID0 = BaseDataHelper.GetAotuAddColValue(out oldResultValue, ConnectionString, SqlTra, oldCommand);
         }
         return oldResultValue;
       }

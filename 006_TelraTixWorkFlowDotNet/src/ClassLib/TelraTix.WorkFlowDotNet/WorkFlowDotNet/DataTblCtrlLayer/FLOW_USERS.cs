@@ -20,6 +20,11 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 		protected const string TblName = "FLOW_USERS";
 		///<summary>用于sqlserver的字段定义</summary>
 		public const string AllFieldNamesOfSql = "[用户ID],[名称],[工号],[备注],[PASSWORD],[INDEXORDER]";
+		public const string F_YONGHU_ID = "用户ID";
+		public const string F_MING_CHENG = "名称";
+		public const string FLD_YONGHU_ID = "用户ID";
+		public const string FLD_MING_CHENG = "名称";
+		public const string FLD_INDEXORDER = "INDEXORDER";
 		///<summary>用于oracle的字段定义</summary>
 		public const string AllFieldNamesOfOra = "\"用户ID\",\"名称\",\"工号\",\"备注\",\"PASSWORD\",\"INDEXORDER\"";
 		
@@ -322,7 +327,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
         {
             if(ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
                 return GetArrayListSql(Stru,ConnectionString);
-            if(ConfigInfo.DATASERVER_TYPE == DataServerType.OracleServer)
+            if(ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
                 return GetArrayListOra(Stru,ConnectionString);
             return null; 
         }
@@ -334,7 +339,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
         {
             if(ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
                 return GetDataSetSql(Stru,ConnectionString);
-            if(ConfigInfo.DATASERVER_TYPE == DataServerType.OracleServer)
+            if(ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
                 return GetDataSetOra(Stru,ConnectionString);
             return null; 
         }
@@ -348,7 +353,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
                 return null;
             if(ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
                 return GetArrayListSql(Stru,(SqlTransaction)Tra.Tra);
-            if(ConfigInfo.DATASERVER_TYPE == DataServerType.OracleServer)
+            if(ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
                 return GetArrayListOra(Stru,(OracleTransaction)Tra.Tra);
             return null; 
         }
@@ -361,7 +366,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
                 return null;
             if(ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
                 return GetOneFieldSql(ReturnField, Stru,(string)null, (SqlTransaction)Tra.Tra);
-            if(ConfigInfo.DATASERVER_TYPE == DataServerType.OracleServer)
+            if(ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
                 return GetOneFieldOra(ReturnField, Stru,(string)null, (OracleTransaction)Tra.Tra);
             return null; 
         }
@@ -373,7 +378,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
         {
             if(ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
                 return GetOneFieldSql(ReturnField, Stru,ConnectionString);
-            if(ConfigInfo.DATASERVER_TYPE == DataServerType.OracleServer)
+            if(ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
                 return GetOneFieldOra(ReturnField, Stru,ConnectionString);
             return null; 
         }
@@ -387,7 +392,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
                 return null;
             if(ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
                 return GetDataSetSql(Stru,(SqlTransaction)Tra.Tra);
-            if(ConfigInfo.DATASERVER_TYPE == DataServerType.OracleServer)
+            if(ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
                 return GetDataSetOra(Stru,(OracleTransaction)Tra.Tra);
             return null; 
         }
@@ -491,7 +496,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
             IDataParameter[] ApmList = null;
             if(Stru != null)
                 ApmList = Stru.Parameters;
-            return FillArrayList(BaseDataHelper.ExecuteReaderOfOra(CommandType.Text,Sql,ConnectionString,null,ApmList),DataServerType.OracleServer);
+            return FillArrayList(BaseDataHelper.ExecuteReaderOfOra(CommandType.Text,Sql,ConnectionString,null,ApmList),DataServerType.Oracle);
         }
 	    ///<summary>
 	    ///根据表结构组装参数化SQL查询任意一个数据库字段值
@@ -534,7 +539,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
             IDataParameter[] ApmList = null;
             if(Stru != null)
                 ApmList = Stru.Parameters;
-            ArrayList Lst = FillArrayList(BaseDataHelper.ExecuteReaderOfOra(CommandType.Text,Sql,null,Tra,ApmList),DataServerType.OracleServer);
+            ArrayList Lst = FillArrayList(BaseDataHelper.ExecuteReaderOfOra(CommandType.Text,Sql,null,Tra,ApmList),DataServerType.Oracle);
             return Lst;
         }
 	    ///<summary>
@@ -644,7 +649,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
                         Res = UpdateOfSql(ConnectionString,(SqlTransaction)Tra.Tra);
 		        }
 		    }
-            if(ConfigInfo.DATASERVER_TYPE == DataServerType.OracleServer)
+            if(ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
             {
                 if (isNewRecord)
                 {

@@ -203,7 +203,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 		}
 	    public static ArrayList GetArrayListBy(TblStru Stru,String ConnectionString)
 	    {
-		    if(ConfigInfo.DATASERVER_TYPE==DataServerType.Sql2005)
+		    if(ConfigInfo.DATASERVER_TYPE==DataServerType.SqlServer)
 			    return GetArrayListSql(Stru,ConnectionString);
 		    else if(ConfigInfo.DATASERVER_TYPE==DataServerType.Oracle)
 			    return GetArrayListOra(Stru,ConnectionString);
@@ -212,7 +212,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 
 	    public static DataSet GetDataSetBy(TblStru Stru,String ConnectionString)
 	    {
-		    if(ConfigInfo.DATASERVER_TYPE==DataServerType.Sql2005)
+		    if(ConfigInfo.DATASERVER_TYPE==DataServerType.SqlServer)
 			    return GetDataSetSql(Stru,ConnectionString);
 		    else if(ConfigInfo.DATASERVER_TYPE==DataServerType.Oracle)
 			    return GetDataSetOra(Stru,ConnectionString);
@@ -223,7 +223,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 	    {
 		    if(Tra==null)
 			    return null; 
-		    if(ConfigInfo.DATASERVER_TYPE==DataServerType.Sql2005)
+		    if(ConfigInfo.DATASERVER_TYPE==DataServerType.SqlServer)
 			    return GetArrayListSql(Stru,(SqlTransaction)Tra.Tra);
 		    else if(ConfigInfo.DATASERVER_TYPE==DataServerType.Oracle)
 			    return GetArrayListOra(Stru,(OracleTransaction)Tra.Tra);            
@@ -234,7 +234,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 	    {
 		    if(Tra==null)
 			    return null; 
-		    if(ConfigInfo.DATASERVER_TYPE==DataServerType.Sql2005)
+		    if(ConfigInfo.DATASERVER_TYPE==DataServerType.SqlServer)
 			    return GetOneFieldSql(ReturnField,Stru,null,(SqlTransaction)Tra.Tra);
 		    else if(ConfigInfo.DATASERVER_TYPE==DataServerType.Oracle)
 			    return GetOneFieldOra(ReturnField,Stru,null,(OracleTransaction)Tra.Tra);
@@ -243,7 +243,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 
 	    public static Object GetOneFieldBy(string ReturnField,TblStru Stru,String ConnectionString)
 	    {		
-		    if(ConfigInfo.DATASERVER_TYPE==DataServerType.Sql2005)
+		    if(ConfigInfo.DATASERVER_TYPE==DataServerType.SqlServer)
 			    return GetOneFieldSql(ReturnField,Stru,ConnectionString);
 		    else if(ConfigInfo.DATASERVER_TYPE==DataServerType.Oracle)
 			    return GetOneFieldOra(ReturnField,Stru,ConnectionString);
@@ -254,7 +254,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 	    {
 		    if(Tra==null)
 			    return null;
-		    if(ConfigInfo.DATASERVER_TYPE==DataServerType.Sql2005)
+		    if(ConfigInfo.DATASERVER_TYPE==DataServerType.SqlServer)
 			    return GetDataSetSql(Stru,(SqlTransaction)Tra.Tra);
 		    else if(ConfigInfo.DATASERVER_TYPE==DataServerType.Oracle)
 			    return GetDataSetOra(Stru,(OracleTransaction)Tra.Tra);
@@ -272,7 +272,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 		    IDataParameter[] Parameters=null;
 		    if(Stru!=null)
 			    Parameters=Stru.Parameters;
-		    return FillArrayList(BaseDataHelper.ExecuteReaderOfSql(CommandType.Text,strSql,ConnectionString,null,Parameters),DataServerType.Sql2005);
+		    return FillArrayList(BaseDataHelper.ExecuteReaderOfSql(CommandType.Text,strSql,ConnectionString,null,Parameters),DataServerType.SqlServer);
 	    }
 	    public static Object GetOneFieldSql (string ReturnField,TblStru Stru,string ConnectionString)
 	    {
@@ -294,7 +294,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 		    if(Stru!=null)
 			    Parameters=Stru.Parameters;
 		    DataSet Result=null;
-		    BaseDataHelper.ExecuteQueryOfSql(ref Result,CommandType.Text,strSql,ConnectionString,null,TblName,Parameters);
+		    BaseDataHelper.ExecuteQueryOfSql(out Result,CommandType.Text,strSql,ConnectionString,null,TblName,Parameters);
 		    return Result;
 	    }
 
@@ -307,7 +307,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 		    IDataParameter[] Parameters=null;
 		    if(Stru!=null)
 			    Parameters=Stru.Parameters;
-		    return FillArrayList(BaseDataHelper.ExecuteReaderOfSql(CommandType.Text,strSql,null,Tra,Parameters),DataServerType.Sql2005);
+		    return FillArrayList(BaseDataHelper.ExecuteReaderOfSql(CommandType.Text,strSql,null,Tra,Parameters),DataServerType.SqlServer);
 	    }
 
 	    public static Object GetOneFieldSql (string ReturnField,TblStru Stru,string ConnectionString,SqlTransaction SqlTra)
@@ -330,7 +330,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 		    if(Stru!=null)
 			    Parameters=Stru.Parameters;
 		    DataSet Result=null;
-		    BaseDataHelper.ExecuteQueryOfSql(ref Result,CommandType.Text,strSql,null,SqlTra,null,Parameters);
+		    BaseDataHelper.ExecuteQueryOfSql(out Result,CommandType.Text,strSql,null,SqlTra,null,Parameters);
 		    return Result;
 	    }
 
@@ -367,7 +367,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 		    if(Stru!=null)
 			    Parameters=Stru.Parameters;
 		    DataSet Result=null;
-		    BaseDataHelper.ExecuteQueryOfOra(ref Result,CommandType.Text,strSql,ConnectionString,null,TblName,Parameters);
+		    BaseDataHelper.ExecuteQueryOfOra(out Result,CommandType.Text,strSql,ConnectionString,null,TblName,Parameters);
 		    return Result;
 	    }
 
@@ -404,7 +404,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 		    if(Stru!=null)
 			    Parameters=Stru.Parameters;
 		    DataSet Result=null;
-		    BaseDataHelper.ExecuteQueryOfOra(ref Result,CommandType.Text,strSql,null,OraTra,null,Parameters);
+		    BaseDataHelper.ExecuteQueryOfOra(out Result,CommandType.Text,strSql,null,OraTra,null,Parameters);
 		    return Result;
 	    }
 
@@ -453,7 +453,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 		public bool Save(string ConnectionString,WebTransaction Tra)
 		{
 			int RecordCount=0;
-			if(ConfigInfo.DATASERVER_TYPE==DataServerType.Sql2005)
+			if(ConfigInfo.DATASERVER_TYPE==DataServerType.SqlServer)
 			{
 				if(isNewRecord)
 				{
@@ -633,7 +633,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 					RecordCount = BaseDataHelper.ExecuteNonQueryOfSql(cmd, ConnectionString, SqlTra);
 				else
 				{
-					m_ID = BaseDataHelper.GetAotuAddColValue(ref RecordCount, ConnectionString, SqlTra, cmd);
+					m_ID = BaseDataHelper.GetAotuAddColValue(out RecordCount, ConnectionString, SqlTra, cmd);
 				}
 				return RecordCount;
 			}

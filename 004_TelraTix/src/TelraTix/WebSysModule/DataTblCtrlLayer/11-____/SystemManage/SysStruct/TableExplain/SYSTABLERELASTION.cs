@@ -454,9 +454,9 @@ namespace TelraTix.Components.DataTblCtrlLayer
 	    #region GetArrayListBy
 		public static ArrayList GetArrayListBy(TblStru Stru,string ConnectionString)
         {
-        	if (ConfigInfo.DATASERVER_TYPE == DataServerType.MSSQLServer)
+        	if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
 				return SYSTABLERELASTION.GetArrayListSql(Stru,ConnectionString);
-			else if (ConfigInfo.DATASERVER_TYPE == DataServerType.ORACLE)
+			else if (ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
                 return SYSTABLERELASTION.GetArrayListOra(Stru,ConnectionString);
         	return null;
         }
@@ -465,9 +465,9 @@ namespace TelraTix.Components.DataTblCtrlLayer
         #region GetDataSetBy
 		public static DataSet GetDataSetBy(TblStru Stru,string ConnectionString)
         {
-        	if (ConfigInfo.DATASERVER_TYPE == DataServerType.MSSQLServer)
+        	if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
 				return SYSTABLERELASTION.GetDataSetSql(Stru,ConnectionString);
-			else if(ConfigInfo.DATASERVER_TYPE == DataServerType.ORACLE)
+			else if(ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
                 return SYSTABLERELASTION.GetDataSetOra(Stru,ConnectionString);
         	return null;
         }
@@ -478,9 +478,9 @@ namespace TelraTix.Components.DataTblCtrlLayer
         {
         	if (Tra == null) return null;
 			
-        	if (ConfigInfo.DATASERVER_TYPE == DataServerType.MSSQLServer)
+        	if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
 				return SYSTABLERELASTION.GetArrayListSql(Stru,(SqlTransaction)Tra.Tra);
-			else if (ConfigInfo.DATASERVER_TYPE == DataServerType.ORACLE)
+			else if (ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
                 return SYSTABLERELASTION.GetArrayListOra(Stru,(OracleTransaction)Tra.Tra);
         	return null;
         }
@@ -492,9 +492,9 @@ namespace TelraTix.Components.DataTblCtrlLayer
         	if (Tra == null) return null;
 			
 			
-        	if (ConfigInfo.DATASERVER_TYPE == DataServerType.MSSQLServer)
+        	if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
 				return SYSTABLERELASTION.GetOneFieldSql(ReturnField,Stru,null,(SqlTransaction)Tra.Tra);
-			else if (ConfigInfo.DATASERVER_TYPE == DataServerType.ORACLE)
+			else if (ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
                 return SYSTABLERELASTION.GetOneFieldOra(ReturnField,Stru,null,(OracleTransaction)Tra.Tra);
         	return null;
         }
@@ -503,9 +503,9 @@ namespace TelraTix.Components.DataTblCtrlLayer
        #region GetOneFieldBy
 		public static Object GetOneFieldBy(string ReturnField,TblStru Stru,string ConnectionString)
         {
-        	if (ConfigInfo.DATASERVER_TYPE == DataServerType.MSSQLServer)
+        	if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
 				return SYSTABLERELASTION.GetOneFieldSql(ReturnField,Stru,ConnectionString);
-			else if(ConfigInfo.DATASERVER_TYPE == DataServerType.ORACLE)
+			else if(ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
                 return SYSTABLERELASTION.GetOneFieldOra(ReturnField,Stru,ConnectionString);
         	return null;
         }
@@ -516,9 +516,9 @@ namespace TelraTix.Components.DataTblCtrlLayer
         {
         	if (Tra == null) return null;
 			
-        	if (ConfigInfo.DATASERVER_TYPE == DataServerType.MSSQLServer)
+        	if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
 				return SYSTABLERELASTION.GetDataSetSql(Stru,(SqlTransaction)Tra.Tra);
-			else if (ConfigInfo.DATASERVER_TYPE == DataServerType.ORACLE)
+			else if (ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
                 return SYSTABLERELASTION.GetDataSetOra(Stru,(OracleTransaction)Tra.Tra);
         	return null;
         }
@@ -532,7 +532,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 			    SqlStr += " where " + Stru.ParameterSQL;
 			IDataParameter[] PImsInfo=null;
 			if(Stru!=null) PImsInfo=Stru.Parameters;
-		    return FillArrayList(BaseDataHelper.ExecuteReaderOfSql(CommandType.Text, SqlStr, ConnectionString,null,PImsInfo),DataServerType.MSSQLServer);
+		    return FillArrayList(BaseDataHelper.ExecuteReaderOfSql(CommandType.Text, SqlStr, ConnectionString,null,PImsInfo),DataServerType.SqlServer);
 		}
 		#endregion
 
@@ -570,7 +570,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 			    SqlStr += " where " + Stru.ParameterSQL;
 			IDataParameter[] PImsInfo=null;
 			if(Stru!=null) PImsInfo=Stru.Parameters;
-		    return FillArrayList(BaseDataHelper.ExecuteReaderOfSql(CommandType.Text, SqlStr, null, Tra,PImsInfo),DataServerType.MSSQLServer);
+		    return FillArrayList(BaseDataHelper.ExecuteReaderOfSql(CommandType.Text, SqlStr, null, Tra,PImsInfo),DataServerType.SqlServer);
 		}
 		#endregion
 		
@@ -610,7 +610,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 			    SqlStr += " where " + Stru.ParameterSQL;
 			IDataParameter[] PImsInfo=null;
 			if(Stru!=null) PImsInfo=Stru.Parameters;
-			return FillArrayList(BaseDataHelper.ExecuteReaderOfOra(CommandType.Text, SqlStr, ConnectionString, null,PImsInfo),DataServerType.ORACLE);
+			return FillArrayList(BaseDataHelper.ExecuteReaderOfOra(CommandType.Text, SqlStr, ConnectionString, null,PImsInfo),DataServerType.Oracle);
 		}
 		#endregion
 
@@ -648,7 +648,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 			    SqlStr += " where " + Stru.ParameterSQL +"  FOR  UPDATE";
 			IDataParameter[] PImsInfo=null;
 			if(Stru!=null) PImsInfo=Stru.Parameters;
-		    ArrayList Info=FillArrayList(BaseDataHelper.ExecuteReaderOfOra(CommandType.Text, SqlStr, null, Tra,PImsInfo),DataServerType.ORACLE);
+		    ArrayList Info=FillArrayList(BaseDataHelper.ExecuteReaderOfOra(CommandType.Text, SqlStr, null, Tra,PImsInfo),DataServerType.Oracle);
 		    return Info;
 		}
 		#endregion
@@ -729,7 +729,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
         {
 
 			int Count = 0;
-			if (ConfigInfo.DATASERVER_TYPE == DataServerType.MSSQLServer)
+			if (ConfigInfo.DATASERVER_TYPE == DataServerType.SqlServer)
 			{
 				if (isNewRecord)
 				{  
@@ -756,7 +756,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 						Count = UpdateOfSql(ConnectionString, (SqlTransaction)Tra.Tra);
 				}
 			}
-			else if (ConfigInfo.DATASERVER_TYPE == DataServerType.ORACLE)
+			else if (ConfigInfo.DATASERVER_TYPE == DataServerType.Oracle)
 			{
 				if (isNewRecord)
 				{
@@ -993,7 +993,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 				Count =BaseDataHelper.ExecuteNonQueryOfSql(CommandTemp, ConnectionString, SqlTra);
 			else
 			{
-                 m_ID0=BaseDataHelper.GetAotuAddColValue(ref Count, ConnectionString, SqlTra,CommandTemp);
+                 m_ID0=BaseDataHelper.GetAotuAddColValue(out Count, ConnectionString, SqlTra,CommandTemp);
 			}
 
 			return Count;
