@@ -74,7 +74,7 @@ namespace TelraTix.CreateCodeClass
 						if ( fieldtype.StartsWith("STRING") )
 						{
 							tblInfo.Fields[i-4].FieldLength = GetStringTypeLength ( tblInfo.TableName , tblInfo.Fields[i-4].RealName , fieldtype);
-							tblInfo.Fields[i-4].CodeType = DBBase.WordTableComunmType.STRING;
+							tblInfo.Fields[i-4].CodeType = DBBase.WordTableComunmType.wtctString;
 						}
 						else
 						{
@@ -196,7 +196,7 @@ namespace TelraTix.CreateCodeClass
                     {
                         this.SetCellValue(wdwTb.Cell(i + 4, 1), currTableInfo.Fields[i].RealName);
                         string fieldType = currTableInfo.Fields[i].CodeType.ToString();
-                        if (currTableInfo.Fields[i].CodeType == DBBase.WordTableComunmType.STRING)
+                        if (currTableInfo.Fields[i].CodeType == DBBase.WordTableComunmType.wtctString)
                             fieldType = fieldType + "(" + currTableInfo.Fields[i].FieldLength + ")";
                         this.SetCellValue(wdwTb.Cell(i + 4, 2), fieldType);
                         this.SetCellValue(wdwTb.Cell(i + 4, 3), currTableInfo.Fields[i].Remark);

@@ -25,11 +25,11 @@ namespace TelraTix.CreateCodeClass
 			ctrlCode.InitPrivateNumber(tblName, null, null, false,null);
 			TableStru spts = new TableStru();
 			spts.TableName=tblName;
-			if(dbType== DataServerType.OracleDataServer)
+			if(dbType== DataServerType.Oracle)
 			{
 				spts.TableDescription=BaseDataHelper.GetTableCommentOfOra(tblName,connstr,(OracleTransaction)null);
 			}
-			else if(dbType== DataServerType.SqlDataServer)
+			else if(dbType== DataServerType.SqlServer)
 			{
 				spts.TableDescription=BaseDataHelper.GetTableCommentOfSql(tblName, connstr,(SqlTransaction)null);
 			}
@@ -76,9 +76,9 @@ namespace TelraTix.CreateCodeClass
 			foreach(TableStru dt in this.List)
 			{
 				string sTableCountSql = null;
-				if(dbtype==DataServerType.SqlDataServer)
+				if(dbtype==DataServerType.SqlServer)
 					sTableCountSql="select count(*) from dbo.sysobjects where id = object_id(N'["+dt.TableName.Replace("'","''").Replace("]","]]")+"]') and OBJECTPROPERTY(id, N'IsUserTable') = 1";
-				else if(dbtype==DataServerType.OracleDataServer)
+				else if(dbtype==DataServerType.Oracle)
 					sTableCountSql="	select count(*)  from user_tables where table_name='"+dt.TableName.ToUpper().Replace("'","''")+@"'";
 
 				object tblS = BaseDataHelper.ExecuteScalarBase(dbtype,sTableCountSql,connstr,(BaseTransaction)null);
@@ -104,7 +104,7 @@ namespace TelraTix.CreateCodeClass
 							isFind=true;
 							if( nf.CodeType!=ts.Fields[j].CodeType || nf.FieldLength>ts.Fields[j].FieldLength)
 							{
-								if(ts.Fields[j].CodeType==WordTableComunmType.Str &&  nf.CodeType==WordTableComunmType.Str)
+								if(ts.Fields[j].CodeType==WordTableComunmType.wtctString &&  nf.CodeType==WordTableComunmType.wtctString)
 								{
                                      notMatchList.Add(nf);
 								}
@@ -126,7 +126,7 @@ namespace TelraTix.CreateCodeClass
 					foreach(Object o in notMatchList)
 					{
 						TblFieldStru nf=(TblFieldStru)o;
-						if(dbtype==DataServerType.SqlDataServer) 
+						if(dbtype==DataServerType.SqlServer) 
 						{   
 							int num=nf.FieldLength;
 							SqlDbType type = ADOTypeConvert.ConvertToSqlServerType(nf.CodeType,ref num);
@@ -138,7 +138,7 @@ namespace TelraTix.CreateCodeClass
 							sbSql.Append("ALTER TABLE "+ dt.TableName + " alter column " + nf.RealName+ " " + sSql);
 
 						}
-						else if (dbtype==DataServerType.OracleDataServer)
+						else if (dbtype==DataServerType.Oracle)
 						{
 							int num=nf.FieldLength;
 							OracleType type =ADOTypeConvert.ConvertToOracleType(nf.CodeType,ref num);					
@@ -159,7 +159,7 @@ namespace TelraTix.CreateCodeClass
 					foreach(Object o in notExistList)
 					{
 						TblFieldStru nf=(TblFieldStru)o;
-						if(dbtype==DataServerType.SqlDataServer) 
+						if(dbtype==DataServerType.SqlServer) 
 						{   
 							int num=nf.FieldLength;
 							SqlDbType type = ADOTypeConvert.ConvertToSqlServerType(nf.CodeType,ref num);
@@ -188,7 +188,7 @@ namespace TelraTix.CreateCodeClass
 
 							sbSql.Append("ALTER TABLE "+ dt.TableName + " ADD "+ nf.RealName + " " + sSql );
 						}
-						else if (dbtype==DataServerType.OracleDataServer)
+						else if (dbtype==DataServerType.Oracle)
 						{
 							int num=nf.FieldLength;
 							OracleType type =ADOTypeConvert.ConvertToOracleType(nf.CodeType,ref num);					
@@ -225,11 +225,11 @@ namespace TelraTix.CreateCodeClass
 
 			if(hTable.Count>0)
 			{
-				if(dbtype==DataServerType.SqlDataServer) 
+				if(dbtype==DataServerType.SqlServer) 
 				{
 					sbSql.Append(GetSQLFromWordClass.getSqlServerScript(hTable,tableList,false)); 
 				}	
-				else if(dbtype==DataServerType.OracleDataServer)
+				else if(dbtype==DataServerType.Oracle)
 				{
 					sbSql.Append(GetSQLFromWordClass.getOracleScript(hTable,tableList,false));
 				}	
