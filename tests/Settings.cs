@@ -11,18 +11,31 @@ namespace Backend.Tests
     /// </summary>
     public static class Settings
     {
+        private static readonly FieldInfo ConfigSystem = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
+
+        /// <summary>
+        /// Mono 的 System.Web 第一次使用时(HttpUtility)换掉程序的配置系统, 并重新读取配置文件;
+        /// 先让它换掉, 再换回程序原来的配置系统, 测试的设置才不会丢失
+        /// </summary>
+        static Settings()
+        {
+            ConfigurationManager.AppSettings.Get(0);
+            object client = ConfigSystem.GetValue(null);
+            System.Web.HttpUtility.HtmlAttributeEncode(string.Empty);
+            ConfigSystem.SetValue(null, client);
+        }
+
         public static Configuration Current
         {
             get
             {
-                object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                object system = ConfigSystem.GetValue(null);
                 return (Configuration)system.GetType().GetField("cfg", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(system);
             }
         }
 
         public static void Set(string key, string value)
         {
-            ConfigurationManager.AppSettings.Get(0);
             KeyValueConfigurationCollection app = Current.AppSettings.Settings;
             app.Remove(key);
             if (value != null) app.Add(key, value);

@@ -177,7 +177,7 @@ namespace TelraTix.WorkFlowDotNet
                 if (TempCode.Length < deep)
                     return null;
                 string type = TempCode[0];
-                if (type == "1")//当为机构时
+                if (type != "1")//当为机构时
                     continue;
                 StringBuilder sb = new StringBuilder();
                 sb.Append(type);
