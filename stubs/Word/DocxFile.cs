@@ -59,8 +59,10 @@ namespace Word
             using (ZipArchive zip = ZipFile.Open(fileName, ZipArchiveMode.Create))
             {
                 StringBuilder rels = new StringBuilder();
+                ArrayList media = new ArrayList();
                 int id = 0;
-                XmlWriter w = XmlWriter.Create(zip.CreateEntry("word/document.xml").Open());
+                MemoryStream body = new MemoryStream();
+                XmlWriter w = XmlWriter.Create(body);
                 w.WriteStartElement("w", "document", W);
                 w.WriteAttributeString("xmlns", "r", null, R);
                 w.WriteStartElement("body", W);
@@ -104,7 +106,7 @@ namespace Word
                             foreach (byte[] picture in cell.Pictures)
                             {
                                 id++;
-                                zip.CreateEntry("word/media/image" + id + ".png").Open().Write(picture, 0, picture.Length);
+                                media.Add(new object[] { "word/media/image" + id + ".png", picture });
                                 rels.Append("<Relationship Id=\"rId" + id + "\" Type=\"" + RelBase + "image\" Target=\"media/image" + id + ".png\"/>");
                                 WritePicture(w, id);
                             }
@@ -128,6 +130,9 @@ namespace Word
                 w.WriteEndElement();
                 w.WriteEndElement();
                 w.Close();
+                WriteBytes(zip, "word/document.xml", body.ToArray());
+                foreach (object[] item in media)
+                    WriteBytes(zip, (string)item[0], (byte[])item[1]);
                 WriteText(zip, "word/_rels/document.xml.rels", "<Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\">" + rels + "</Relationships>");
                 WriteText(zip, "_rels/.rels", "<Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"" + RelBase + "officeDocument\" Target=\"word/document.xml\"/></Relationships>");
                 WriteText(zip, "[Content_Types].xml", "<Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\"><Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/><Default Extension=\"xml\" ContentType=\"application/xml\"/><Default Extension=\"png\" ContentType=\"image/png\"/><Override PartName=\"/word/document.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.wordprocessingml.document.main+xml\"/></Types>");
@@ -137,6 +142,12 @@ namespace Word
         private static string SecurityElementEscape(string s)
         {
             return System.Security.SecurityElement.Escape(s);
+        }
+
+        private static void WriteBytes(ZipArchive zip, string name, byte[] data)
+        {
+            using (Stream s = zip.CreateEntry(name).Open())
+                s.Write(data, 0, data.Length);
         }
 
         private static void WriteText(ZipArchive zip, string name, string text)

@@ -151,10 +151,9 @@ namespace TelraTix.CreateCodeClass
                 case "DATETIME": case "DATE": return WordTableComunmType.wtctDate;
                 case "CHAR": return WordTableComunmType.wtctChar;
                 case "TEXT": return WordTableComunmType.wtctString;
-                case "FILE": case "IMAGE": case "BLOB": return WordTableComunmType.wtctVarBinary;
+                case "FILE": case "IMAGE": case "BLOB": case "VARBINARY": return WordTableComunmType.wtctVarBinary;
             }
-            // 枚举名称本身(例如 wtctInt)
-            return (WordTableComunmType)Enum.Parse(typeof(WordTableComunmType), typeName, true);
+            throw new ArgumentException(typeName, "typeName");
         }
     }
 

@@ -18,7 +18,7 @@ namespace TelraTix.CreateCodeClass
         {
             string appvalue = System.Configuration.ConfigurationManager.AppSettings["SettingFileName"];
             string tablename = "FormCreateTblCtrlCodeSetting";
-            string path = System.AppDomain.CurrentDomain.BaseDirectory + "\\" + appvalue;
+            string path = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, appvalue);
             if (File.Exists(path))
             {
                 try

@@ -338,7 +338,7 @@ namespace TelraTix.CreateCodeClass
                     {
                         for (int j = 0; j < m_DbKey.Length; j++)
                         {
-                            if (m_DbKey[j].RealName == m_AllField[i].RealName)
+                            if (string.Compare(m_DbKey[j].RealName, m_AllField[i].RealName, true) == 0)
                             {
                                 m_DbKey[j] = m_AllField[i];
                                 m_DbKey[j].IsDBKey = true;
@@ -963,10 +963,10 @@ namespace TelraTix.CreateCodeClass
             m_RtnValue.Append("\\\"" + m_DbKey[j].RealName + "\\\" = :pPK" + m_DbKey[j].CodeName + "\";\n");
             for (j = 0; j < m_DbKey.Length - 1; j++)
             {
-                m_RtnValue.Append("cmd.Parameters.AddWithValue(\":pPK" + m_DbKey[j].CodeName + "\", this.m_" + m_DbKey[j].CodeName + ");");
+                m_RtnValue.Append("cmd.Parameters.Add(\":pPK" + m_DbKey[j].CodeName + "\", this.m_" + m_DbKey[j].CodeName + ");");
 
             }
-            m_RtnValue.Append("cmd.Parameters.AddWithValue(\":pPK" + m_DbKey[j].CodeName + "\", this.m_" + m_DbKey[j].CodeName + ");");
+            m_RtnValue.Append("cmd.Parameters.Add(\":pPK" + m_DbKey[j].CodeName + "\", this.m_" + m_DbKey[j].CodeName + ");");
             m_RtnValue.Append("cmd.CommandText = Sql;\n");
             m_RtnValue.Append("return WebDataHelper.ExecuteNonQueryOfOra(cmd,ConnectionString,OraTra);\n}\n");
             m_RtnValue.Append("\n}");

@@ -195,7 +195,7 @@ namespace TelraTix.CreateCodeClass
                     for (int i = 0; i < currTableInfo.Fields.Length; i++)
                     {
                         this.SetCellValue(wdwTb.Cell(i + 4, 1), currTableInfo.Fields[i].RealName);
-                        string fieldType = currTableInfo.Fields[i].CodeType.ToString();
+                        string fieldType = currTableInfo.Fields[i].CodeType.ToString().Substring(4).ToUpper();
                         if (currTableInfo.Fields[i].CodeType == DBBase.WordTableComunmType.wtctString)
                             fieldType = fieldType + "(" + currTableInfo.Fields[i].FieldLength + ")";
                         this.SetCellValue(wdwTb.Cell(i + 4, 2), fieldType);
@@ -356,7 +356,7 @@ namespace TelraTix.CreateCodeClass
             string tmpPath=Path.GetTempFileName();
             if (!isPic)
             {
-                tmpPath = Path.GetDirectoryName(path) + "\\" + Guid.NewGuid().ToString() + Path.GetExtension(picName);
+                tmpPath = Path.Combine(Path.GetDirectoryName(path), Guid.NewGuid().ToString() + Path.GetExtension(picName));
             }
             FileStream fs=File.Create(tmpPath);
             try
@@ -472,7 +472,7 @@ namespace TelraTix.CreateCodeClass
                              
                         }
 
-                        if (currTableInfo.Fields[i].DefauleValue != null)
+                        if (!string.IsNullOrEmpty(currTableInfo.Fields[i].DefauleValue))
                         {
                             string defVal = currTableInfo.Fields[i].DefauleValue;
                             if (string.Compare(defVal, "(GETDATE())", true) == 0)
@@ -538,7 +538,7 @@ namespace TelraTix.CreateCodeClass
 
                     allText.Append("\n ) \n");
 					allText.Append(ExecuteMulSql.SqlSplitChars);
-					if (strIdentity != null)
+					if (strIdentity.Length > 0)
 					{
 						allText.Append("declare \n\tn   number;\nbegin \n\tselect count(*) into n from user_sequences  where SEQUENCE_NAME = 'SEQ_"+currTableInfo.TableName.ToUpper()+"'; \n\tif n>0 then \n\t\texecute immediate ' DROP SEQUENCE '||'SEQ_"+currTableInfo.TableName.ToUpper()+"'; \n\tend if;  \nend;");
 						allText.Append(ExecuteMulSql.SqlSplitChars);

@@ -109,7 +109,7 @@ namespace TelraTix.CreateCodeClass
                                      notMatchList.Add(nf);
 								}
 
-								if(!ADOTypeConvert.IsContainType(ts.Fields[j].CodeType,nf.CodeType)) notMatchList.Add(nf);
+								else if(!ADOTypeConvert.IsContainType(ts.Fields[j].CodeType,nf.CodeType)) notMatchList.Add(nf);
 							}
 							break;
 						}
