@@ -40,6 +40,7 @@ namespace TelraTix.CreateCodeClass
 		public const Int16  SQL_NO_DATA = 100; 
 		public const Int16  SQL_ERROR = -1;
 		public const Int16  SQL_INVALID_HANDLE = -2;
+		public const Int16  SQL_NTS = -3;
 		#endregion
 
 		#region public Method
@@ -56,7 +57,7 @@ namespace TelraTix.CreateCodeClass
 			try
 			{
 				init(out connectHandle,out environmentHandle);
-				if (isOK(SQLDriverConnect(environmentHandle, handle, in_connect, (Int16)in_connect.Length, outConnect, (Int16)1024 , out cbConnectStrOut, driverCompletion)))
+				if (isOK(SQLDriverConnect(environmentHandle, handle, in_connect, SQL_NTS, outConnect, (Int16)1024 , out cbConnectStrOut, driverCompletion)))
 				{
 					isSuccess = true;
 					out_connectstr=outConnect.ToString();
@@ -68,16 +69,16 @@ namespace TelraTix.CreateCodeClass
 			}
 			finally
 			{
-				if (environmentHandle.ToInt32() != 0)
+				if (environmentHandle != IntPtr.Zero)
 				{
 					SQLDisconnect(environmentHandle);
 				}
-				if (environmentHandle.ToInt32() != 0)
+				if (environmentHandle != IntPtr.Zero)
 				{
 					SQLFreeConnect(environmentHandle);
 					environmentHandle = IntPtr.Zero;
 				}
-				if (connectHandle.ToInt32() != 0)
+				if (connectHandle != IntPtr.Zero)
 				{
 					SQLFreeEnv(connectHandle);
 					connectHandle = IntPtr.Zero;

@@ -96,7 +96,7 @@ namespace TelraTix.ExcelCtrl
         public string[] GetAllSection(string Section)
         {
             UInt32 MAX_BUFFER = (UInt32)Int16.MaxValue;
-            if (WinSys.GetWindowVersion().Version.MajorRevision >= 5)
+            if (WinSys.GetWindowVersion().Version.Major >= 5)
                 MAX_BUFFER = MAX_BUFFER * 20;
             IntPtr pReturnedString = Marshal.AllocCoTaskMem((int)MAX_BUFFER);
             try
@@ -110,7 +110,7 @@ namespace TelraTix.ExcelCtrl
 
                 for (int i = 0; i < ntn - 1; i++)
                 {
-                    bBuff[i] = Marshal.ReadByte(new IntPtr((uint)pReturnedString + i));
+                    bBuff[i] = Marshal.ReadByte(pReturnedString, i);
                 }
 
                 string strVlaue = System.Text.Encoding.Default.GetString(bBuff);
@@ -139,7 +139,7 @@ namespace TelraTix.ExcelCtrl
 
             for (int i = 0; i < ntn - 1; i++)
             {
-                bBuff[i] = Marshal.ReadByte(new IntPtr((uint)pReturnedString + i));
+                bBuff[i] = Marshal.ReadByte(pReturnedString, i);
             }
             Marshal.FreeCoTaskMem(pReturnedString);
             string strVlaue = System.Text.Encoding.Default.GetString(bBuff);
