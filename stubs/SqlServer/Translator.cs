@@ -24,32 +24,9 @@ namespace SqlServerStandIn
         public static List<string> SplitStatements(string text)
         {
             List<string> list = new List<string>();
-            int depth = 0;
-            int start = 0;
-            for (int i = 0; i < text.Length; i++)
-            {
-                char c = text[i];
-                if (c == '\'' || c == '"' || c == '[')
-                {
-                    char end = c == '[' ? ']' : c;
-                    i = text.IndexOf(end, i + 1);
-                    if (i == -1) break;
-                }
-                else if (c == '(') depth++;
-                else if (c == ')') depth--;
-                else if (c == ';' && depth == 0)
-                {
-                    Add(list, text.Substring(start, i - start));
-                    start = i + 1;
-                }
-            }
-            if (start < text.Length) Add(list, text.Substring(start));
+            foreach (string statement in Split(text, ';'))
+                if (statement.Length > 0) list.Add(statement);
             return list;
-        }
-
-        private static void Add(List<string> list, string statement)
-        {
-            if (statement.Trim().Length > 0) list.Add(statement.Trim());
         }
 
         /// <summary>
@@ -270,9 +247,14 @@ namespace SqlServerStandIn
         }
 
         /// <summary>
-        /// Splits a list at the commas outside strings and parentheses.
+        /// Splits a list at the commas outside strings, names and parentheses.
         /// </summary>
         private static List<string> Arguments(string s)
+        {
+            return Split(s, ',');
+        }
+
+        private static List<string> Split(string s, char separator)
         {
             List<string> list = new List<string>();
             int depth = 0;
@@ -280,14 +262,14 @@ namespace SqlServerStandIn
             for (int i = 0; i < s.Length; i++)
             {
                 char c = s[i];
-                if (c == '\'')
+                if (c == '\'' || c == '"' || c == '[')
                 {
-                    i = s.IndexOf('\'', i + 1);
+                    i = s.IndexOf(c == '[' ? ']' : c, i + 1);
                     if (i == -1) break;
                 }
                 else if (c == '(') depth++;
                 else if (c == ')') depth--;
-                else if (c == ',' && depth == 0)
+                else if (c == separator && depth == 0)
                 {
                     list.Add(s.Substring(start, i - start).Trim());
                     start = i + 1;
