@@ -15,7 +15,7 @@ namespace SqlServerStandIn
     {
         private const int PacketSize = 4096;
         // Chinese_PRC_CI_AS: LCID 0x0804, ignore case, kana type and width
-        private static readonly byte[] Collation = new byte[] { 0x04, 0x08, 0xD0, 0x00, 0x00 };
+        internal static readonly byte[] Collation = new byte[] { 0x04, 0x08, 0xD0, 0x00, 0x00 };
         internal static readonly Encoding Ansi = Encoding.GetEncoding(936);
 
         private Server m_Server;

@@ -107,7 +107,6 @@ namespace SqlServerStandIn
     {
         private const byte INTN = 0x26, BITN = 0x68, FLTN = 0x6D, DATETIMN = 0x6F, BIGVARCHR = 0xA7, NVARCHAR = 0xE7,
             BIGVARBIN = 0xA5, TEXT = 0x23, NTEXT = 0x63, IMAGE = 0x22;
-        private static readonly byte[] Collation = new byte[] { 0x04, 0x08, 0xD0, 0x00, 0x00 };
         private static readonly DateTime BaseDate = new DateTime(1900, 1, 1);
 
         private string[] m_Names;
@@ -212,14 +211,14 @@ namespace SqlServerStandIn
                         break;
                     case BIGVARCHR: case NVARCHAR:
                         w.UShort(m_Lengths[i]);
-                        w.Bytes(Collation);
+                        w.Bytes(Session.Collation);
                         break;
                     case BIGVARBIN:
                         w.UShort(m_Lengths[i]);
                         break;
                     default:
                         w.Int(int.MaxValue);
-                        if (m_Types[i] != IMAGE) w.Bytes(Collation);
+                        if (m_Types[i] != IMAGE) w.Bytes(Session.Collation);
                         w.Byte(1);
                         w.UsVarChar("T");
                         break;
@@ -284,7 +283,6 @@ namespace SqlServerStandIn
             if (v is byte[]) return (byte[])v;
             string s = v is DateTime ? ((DateTime)v).ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture) : Convert.ToString(v, CultureInfo.InvariantCulture);
             if (type == NVARCHAR || type == NTEXT) return Encoding.Unicode.GetBytes(s);
-            if (type == BIGVARBIN || type == IMAGE) return Session.Ansi.GetBytes(s);
             return Session.Ansi.GetBytes(s);
         }
     }
