@@ -101,7 +101,7 @@ namespace Backend.Tests
             FlowRuleList list = new FlowRuleList();
             list.Add(new FlowRuleStru());
             ArgumentOutOfRangeException e = Assert.Throws<ArgumentOutOfRangeException>(delegate { object o = list[1]; });
-            Assert.StartsWith("序号[0,1]超出范围", e.Message);
+            Assert.StartsWith("序号[0,0]超出范围", e.Message);
             Assert.Throws<ArgumentOutOfRangeException>(delegate { list.Remove(-1); });
         }
     }

@@ -31,7 +31,7 @@ namespace TelraTix.RuleLib
             get
             {
                 if (index < 0 || index >= this.Count)
-                    throw new ArgumentOutOfRangeException("index", string.Format(Resource.OutOfRange, 0, this.Count));
+                    throw new ArgumentOutOfRangeException("index", string.Format(Resource.OutOfRange, 0, this.Count - 1));
                 else
                     return (FlowRuleStru)this.m_list[index];
             }
@@ -70,7 +70,7 @@ namespace TelraTix.RuleLib
         public void Remove(int index)
         {
             if (index < 0 || index >= this.Count)
-                throw new ArgumentOutOfRangeException("index", string.Format(Resource.OutOfRange, 0, this.Count));
+                throw new ArgumentOutOfRangeException("index", string.Format(Resource.OutOfRange, 0, this.Count - 1));
             else
                 this.m_list.RemoveAt(index);
         }
