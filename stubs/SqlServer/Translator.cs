@@ -175,8 +175,6 @@ namespace SqlServerStandIn
                 string def = Regex.Replace(d.Trim(), @"\b(NON)?CLUSTERED\b", string.Empty, I);
                 if (Regex.IsMatch(def, @"^(primary\s+key|unique|constraint|foreign\s+key|check)\b", I))
                 {
-                    Match pk = Regex.Match(def, @"primary\s+key\s*\(\s*(" + Name + @")\s*\)", I);
-                    if (identity != null && pk.Success && string.Compare(Unquote(pk.Groups[1].Value), identity, true) == 0) continue;
                     columns.Add(def);
                     continue;
                 }

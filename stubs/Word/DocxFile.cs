@@ -113,7 +113,7 @@ namespace Word
                             foreach (string[] link in cell.Links)
                             {
                                 id++;
-                                rels.Append("<Relationship Id=\"rId" + id + "\" Type=\"" + RelBase + "hyperlink\" Target=\"" + SecurityElementEscape(link[0]) + "\" TargetMode=\"External\"/>");
+                                rels.Append("<Relationship Id=\"rId" + id + "\" Type=\"" + RelBase + "hyperlink\" Target=\"" + System.Security.SecurityElement.Escape(link[0]) + "\" TargetMode=\"External\"/>");
                                 w.WriteStartElement("hyperlink", W);
                                 w.WriteAttributeString("id", R, "rId" + id);
                                 WriteRun(w, link[1]);
@@ -137,11 +137,6 @@ namespace Word
                 WriteText(zip, "_rels/.rels", "<Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"" + RelBase + "officeDocument\" Target=\"word/document.xml\"/></Relationships>");
                 WriteText(zip, "[Content_Types].xml", "<Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\"><Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/><Default Extension=\"xml\" ContentType=\"application/xml\"/><Default Extension=\"png\" ContentType=\"image/png\"/><Override PartName=\"/word/document.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.wordprocessingml.document.main+xml\"/></Types>");
             }
-        }
-
-        private static string SecurityElementEscape(string s)
-        {
-            return System.Security.SecurityElement.Escape(s);
         }
 
         private static void WriteBytes(ZipArchive zip, string name, byte[] data)
