@@ -73,6 +73,7 @@ namespace Backend.Tests
             int expression = Add("表达式", "$a * 2 + $b", 2);
             Assert.Equal(17, Convert.ToInt32(eval.Eval(Pair("6", "5"), expression)));
             Assert.Equal(true, eval.Eval2(Pair("3", "1"), "$a > $b"));
+            Assert.Equal("财务部-张三", eval.Eval2(Pair("财务部", "张三"), "$a + '-' + $b"));
             Assert.Equal(6, eval.Eval1(Pair("2", "3"), Script));
             Assert.True(File.Exists(eval.Compile(Script)));
             Assert.False(eval.HaveError);

@@ -44,10 +44,13 @@ namespace Backend.Tests
             vars.Add("$ab", 10);
             vars.Add("$name", "张三");
             EvaluateExpress eval = new EvaluateExpress(vars);
-            Assert.Equal(13, Convert.ToInt32(eval.Evaluate("$a + $ab")));
-            Assert.Equal(true, eval.Evaluate("$name = '张三' and $ab > $a"));
-            Assert.Equal(6, Convert.ToInt32(EvaluateExpress.EvaluateConstString("2 * 3")));
-            Assert.ThrowsAny<Exception>(delegate { eval.Evaluate("$a + * )"); });
+            // Evaluate 只换入变量值 (长名先换, 文本加引号), EvaluateConstString 计算
+            Assert.Equal("3 + 10", eval.Evaluate("$a + $ab"));
+            Assert.Equal(13, Convert.ToInt32(EvaluateExpress.EvaluateConstString("3 + 10")));
+            string condition = (string)eval.Evaluate("$name = '张三' and $ab > $a");
+            Assert.Equal("'张三' = '张三' and 10 > 3", condition);
+            Assert.Equal(true, EvaluateExpress.EvaluateConstString(condition));
+            Assert.ThrowsAny<Exception>(delegate { EvaluateExpress.EvaluateConstString((string)eval.Evaluate("$a + * )")); });
         }
 
         [Fact]

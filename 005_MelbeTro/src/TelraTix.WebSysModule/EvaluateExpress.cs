@@ -6,7 +6,7 @@ using System.Globalization;
 namespace TelraTix.WebSysModule
 {
     /// <summary>
-    /// 表达式求值: 表达式中的 $变量 换成它的值, 再由 DataTable.Compute 计算
+    /// 表达式求值: Evaluate 把表达式中的 $变量 换成它的值, EvaluateConstString 再由 DataTable.Compute 计算
     /// </summary>
     public class EvaluateExpress
     {
@@ -17,6 +17,9 @@ namespace TelraTix.WebSysModule
             m_Variables = variables == null ? new Hashtable() : variables;
         }
 
+        /// <summary>
+        /// 返回换入变量值后的表达式 (文本值加引号), 不计算
+        /// </summary>
         public object Evaluate(string express)
         {
             // 长的变量名先替换, 免得 $a 替换了 $ab 的一部分
@@ -24,7 +27,7 @@ namespace TelraTix.WebSysModule
             names.Sort(new LengthDescComparer());
             foreach (string name in names)
                 express = express.Replace(name, GetConstString(m_Variables[name]));
-            return EvaluateConstString(express);
+            return express;
         }
 
         /// <summary>
