@@ -225,6 +225,8 @@ namespace TelraTix.RuleLib
 				qry_p_assemblyPath.SqlDbType = SqlDbType.Image;  //先 Image
 				p_assemblyPath = qry_p_assemblyPath;
 			}
+			if (p_assemblyPath == null)
+				return false;
 			p_assemblyPath.ParameterName = WDP.GetAdaptParaForParameter("ASSEMBLY", OWS.ConfigInfo.DATASERVER_TYPE);
 			FileStream fs = System.IO.File.OpenRead(assemblyPath);
 			byte[] assemblyCon = new byte[fs.Length];
