@@ -71,6 +71,10 @@ namespace Backend.Tests
             Assert.Equal(20, eval.Eval(Pair("4", "5"), compiled));
 
             int expression = Add("表达式", "$a * 2 + $b", 2);
+            // 读出、修改再保存的规则保持其类型
+            FlowRuleStru edited = m_Ctrl.GetRule(expression);
+            edited.Describe = "修改过的规则";
+            Assert.True(m_Ctrl.UpdateRule(edited));
             Assert.Equal(17, Convert.ToInt32(eval.Eval(Pair("6", "5"), expression)));
             Assert.Equal(true, eval.Eval2(Pair("3", "1"), "$a > $b"));
             Assert.Equal("财务部-张三", eval.Eval2(Pair("财务部", "张三"), "$a + '-' + $b"));

@@ -124,7 +124,7 @@ namespace TelraTix.RuleLib
             string sqlstr;
             System.Data.IDataReader dr=null;
 
-            sqlstr = "select 规则ID,规则名称,规则表达式,描述信息,参数列表 from " + TblName + " where 规则ID =" + RuleID;
+            sqlstr = "select 规则ID,规则名称,规则表达式,描述信息,参数列表,ISCOMPILE from " + TblName + " where 规则ID =" + RuleID;
             if (m_DbType == DataServerType.SqlServer)
             {
                 dr = BaseDataHelper.ExecuteReaderOfSql(sqlstr,m_Connstr);
@@ -150,6 +150,8 @@ namespace TelraTix.RuleLib
                     stru.Content = dr["规则表达式"].ToString();
                     stru.Describe = dr["描述信息"].ToString();
                     stru.Parameters = dr["参数列表"].ToString();
+                    if (dr["ISCOMPILE"] != DBNull.Value)
+                        stru.RuleType = Convert.ToInt32(dr["ISCOMPILE"], System.Globalization.NumberFormatInfo.CurrentInfo);
                     dr.Close();
                     return stru;
                 }
@@ -169,7 +171,7 @@ namespace TelraTix.RuleLib
             FlowRuleList lst;
             FlowRuleStru stru;
 
-            sqlstr = "select 规则ID,规则名称,规则表达式,描述信息,参数列表 from " + TblName;
+            sqlstr = "select 规则ID,规则名称,规则表达式,描述信息,参数列表,ISCOMPILE from " + TblName;
             if (m_DbType == DataServerType.SqlServer)
             {
                 dr = BaseDataHelper.ExecuteReaderOfSql(sqlstr,m_Connstr);
@@ -196,6 +198,8 @@ namespace TelraTix.RuleLib
                     stru.Content = dr["规则表达式"].ToString();
                     stru.Describe = dr["描述信息"].ToString();
                     stru.Parameters = dr["参数列表"].ToString();
+                    if (dr["ISCOMPILE"] != DBNull.Value)
+                        stru.RuleType = Convert.ToInt32(dr["ISCOMPILE"], System.Globalization.NumberFormatInfo.CurrentInfo);
                     lst.Add(stru);
                 }
                 dr.Close();
