@@ -150,7 +150,7 @@ namespace TelraTix.CreateCodeClass
                 case "DOUBLE": case "FLOAT": return WordTableComunmType.wtctDouble;
                 case "DATETIME": case "DATE": return WordTableComunmType.wtctDate;
                 case "CHAR": return WordTableComunmType.wtctChar;
-                case "TEXT": return WordTableComunmType.wtctString;
+                case "TEXT": case "VARCHAR": case "VARCHAR2": return WordTableComunmType.wtctString;
                 case "FILE": case "IMAGE": case "BLOB": case "VARBINARY": return WordTableComunmType.wtctVarBinary;
             }
             throw new ArgumentException(typeName, "typeName");
