@@ -521,7 +521,7 @@ namespace TelraTix.CreateCodeClass
                     if (petc != -1)
                     {
                         if (haspkAdded) allText.Append( ",");
-                        uniqueSql = uniqueSql.Substring(0, petc) + ")";
+                        uniqueSql = uniqueSql.Substring(0, petc).Replace(" , ", ") , UNIQUE (") + ")";
                         allText.Append( "\n" + uniqueSql);
                         hasUniAdded = true;
                     }
@@ -699,7 +699,7 @@ namespace TelraTix.CreateCodeClass
                     if (petc != -1)
                     {
                         if (haspkAdded) portionText.Append(",");
-                        uniqueSql = uniqueSql.Substring(0, petc) + ")";
+                        uniqueSql = uniqueSql.Substring(0, petc).Replace(" , ", ") , UNIQUE (") + ")";
                         portionText.Append("\n" + uniqueSql);
                         hasUniAdded = true;
                     }
