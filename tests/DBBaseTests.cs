@@ -43,6 +43,7 @@ namespace Backend.Tests
         {
             Assert.Equal("[T1]", BaseTblStruHelper.GetTableName(DataServerType.SqlServer, "T1", "OWNER"));
             Assert.Equal("[T1]", BaseTblStruHelper.GetTableName(DataServerType.SqlServer, "[T1]", null));
+            Assert.Equal("[dbo].[T1]", BaseTblStruHelper.GetTableName(DataServerType.SqlServer, "dbo.T1", null));
             Assert.Equal("\"OWNER\".\"T1\"", BaseTblStruHelper.GetTableName(DataServerType.Oracle, "T1", "OWNER"));
             Assert.Equal("T1", BaseTblStruHelper.GetTableName(DataServerType.Oracle, "T1", null));
             Assert.Equal("T1", BaseTblStruHelper.GetTableName(DataServerType.OleDb, "T1", "OWNER"));

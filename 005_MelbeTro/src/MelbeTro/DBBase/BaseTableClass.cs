@@ -26,7 +26,7 @@ namespace TelraTix.DBBase
 			{
 				// 处理 SQL Server 的情况
 				if (!TblName.StartsWith("[") && !TblName.EndsWith("]"))
-					return "[" + TblName + "]";
+					return "[" + TblName.Replace(".", "].[") + "]";
 			}
 			return TblName;
 		}
