@@ -56,6 +56,8 @@ namespace TelraTix.DBBase
             }
             catch (Exception e)
             {
+                if (cmd.Transaction == null && cmd.Connection != null)
+                    cmd.Connection.Close();
                 throw new DataException(cmd.CommandText, e);
             }
             finally
