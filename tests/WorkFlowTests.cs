@@ -139,6 +139,7 @@ namespace Backend.Tests
             MESSAGETBL[] common = MessageCtrl.GetUnReadCommonMsg(m_UserB);
             Assert.Equal("全体开会", common[0].MESSAGE);
             Assert.Equal(0, MessageCtrl.getUnreadCommonMsgNum(m_UserB));
+            Assert.Null(MessageCtrl.GetUnReadCommonMsg(m_UserB));
             Assert.Equal(1, MessageCtrl.getUnreadCommonMsgNum(m_UserA));
             // 统一消息不在已读的私人消息中
             Assert.Equal(2, MessageCtrl.GetReadedMsg(m_UserB).Length);

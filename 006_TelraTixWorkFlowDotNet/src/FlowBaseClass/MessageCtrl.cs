@@ -145,6 +145,9 @@ namespace TelraTix.WorkFlowDotNet
 			string strKeyValue = "" ;
 			MESSAGETBL.TblStru tbStru = new MESSAGETBL.TblStru( );
 			
+			if ( objds.Tables[ 0 ].Rows.Count == 0 )
+				return null;
+
 			//只有一条记录时单独处理
 			if ( objds.Tables[ 0 ].Rows.Count == 1 )
 			{
