@@ -101,6 +101,16 @@ namespace Backend.Tests
             Assert.Equal(1, GroupUser.AddUserRoleConnection(m_UserB, m_Finance, m_Conn, null));
             Assert.Equal(0, GroupUser.AddUserRoleConnection(m_UserB, m_Finance, m_Conn, null));
             Assert.Single(GroupUser.GetOneGroupUser("1-2", m_Conn));
+            // 读出的用户-机构关系改变机构后保存, 再改回
+            FLOW_USER_ROLE.TblStru link = new FLOW_USER_ROLE.TblStru();
+            link.YongHuID = m_UserB.ToString();
+            link.JiGouID = m_Finance.ToString();
+            FLOW_USER_ROLE role = (FLOW_USER_ROLE)FLOW_USER_ROLE.GetArrayListBy(link, m_Conn)[0];
+            role.JiGouID = m_Root.ToString();
+            Assert.True(role.Save(m_Conn));
+            Assert.Empty(GroupUser.GetOneGroupUser("1-2", m_Conn));
+            role.JiGouID = m_Finance.ToString();
+            Assert.True(role.Save(m_Conn));
             Assert.Equal(1, GroupUser.RemoveUserRoleConnection(m_UserB, m_Finance, m_Conn, null));
             Assert.Empty(GroupUser.GetOneGroupUser("1-2", m_Conn));
             Assert.Equal(2, GroupUser.DeleteOneUser(m_UserB, m_Conn, null));

@@ -24,6 +24,8 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 		public const string  AllFieldNamesOfOra = "\"用户ID\",\"机构ID\"";
 		private string m_YongHuID;
 		private string m_JiGouID;
+		private string m_PKYongHuID;
+		private string m_PKJiGouID;
 
 		private bool[] m_FieldFlag = new bool[ 2 ];
 
@@ -496,6 +498,8 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 					aFLOW_USER_ROLE.m_YongHuID = Reader["用户ID"].ToString();
 					
 					aFLOW_USER_ROLE.m_JiGouID = Reader["机构ID"].ToString();
+					aFLOW_USER_ROLE.m_PKYongHuID = aFLOW_USER_ROLE.m_YongHuID;
+					aFLOW_USER_ROLE.m_PKJiGouID = aFLOW_USER_ROLE.m_JiGouID;
 					
 
 					list.Add( aFLOW_USER_ROLE );
@@ -571,6 +575,12 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 			}
 				
 			m_isNewRecord = false;
+
+			if ( eff == 1 )
+			{
+				m_PKYongHuID = m_YongHuID;
+				m_PKJiGouID = m_JiGouID;
+			}
 
 			return eff == 1;
 		}
@@ -796,8 +806,8 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 				sqlstr = sqlstr.Substring( 0, sqlstr.Length - 1 );
 
 				sqlstr = sqlstr + @" where ""用户ID"" = :pPKYongHuID and ""机构ID"" = :pPKJiGouID";
-				sCmd.Parameters.AddWithValue( ":pPKYongHuID", m_YongHuID );
-				sCmd.Parameters.AddWithValue( ":pPKJiGouID", m_JiGouID );
+				sCmd.Parameters.AddWithValue( ":pPKYongHuID", m_PKYongHuID ?? m_YongHuID );
+				sCmd.Parameters.AddWithValue( ":pPKJiGouID", m_PKJiGouID ?? m_JiGouID );
 				sCmd.CommandText = sqlstr;
 
 				return BaseDataHelper.ExecuteNonQueryOfOra( sCmd, ConnectionString, OraTra );
@@ -852,8 +862,8 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
 				sqlstr = sqlstr.Substring( 0, sqlstr.Length - 1 );
 
 				sqlstr = sqlstr + " where [用户ID] = @pK_YongHuID and [机构ID] = @pK_JiGouID";
-				sCmd.Parameters.AddWithValue( "@pK_YongHuID", m_YongHuID );
-				sCmd.Parameters.AddWithValue( "@pK_JiGouID", m_JiGouID );
+				sCmd.Parameters.AddWithValue( "@pK_YongHuID", m_PKYongHuID ?? m_YongHuID );
+				sCmd.Parameters.AddWithValue( "@pK_JiGouID", m_PKJiGouID ?? m_JiGouID );
 				sCmd.CommandText = sqlstr;
 
 				return BaseDataHelper.ExecuteNonQueryOfSql( sCmd, ConnectionString, SqlTra );
