@@ -188,7 +188,7 @@ namespace Backend.Tests
             SYSOPERATIONLOG.TblStru where = new SYSOPERATIONLOG.TblStru();
             where.OPTMANCODE = m_UserA.ToString();
             SYSOPERATIONLOG entry = (SYSOPERATIONLOG)SYSOPERATIONLOG.GetArrayListBy(where, m_Conn)[0];
-            Assert.Equal("from:甲", entry.OPTMANNAME);
+            Assert.Equal("甲", entry.OPTMANNAME);
             Assert.Equal("登录系统", entry.OPTDESCRIBE);
             entry.Delete(m_Conn);
         }

@@ -40,7 +40,7 @@ namespace TelraTix.WorkFlowDotNet
 
 			objOperationLog.OPTDATE = System.DateTime.Now.ToString();
 			objOperationLog.OPTMANCODE = UserGroupCode.ToString();
-			objOperationLog.OPTMANNAME = "from:" + Username;
+			objOperationLog.OPTMANNAME = Username;
 			objOperationLog.OPTDESCRIBE = LogContent;
 
 			objOperationLog.Save(connRtr,Tra);
