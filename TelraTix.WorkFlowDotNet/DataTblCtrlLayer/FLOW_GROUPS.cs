@@ -1394,7 +1394,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
             sqlExec = "insert into " + ConfigInfo.ORACLE_DBOWNER + @".FLOW_GROUPS (";
             string strValue = "Values(";
             
-            OracleCommand SqlCmd = new OracleCommand(); 
+            OracleCommand OraCmd = new OracleCommand(); 
             
             try
             {
@@ -1404,7 +1404,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
                     {
                          sqlExec+=" \"机构ID\",";
                         strValue+=":pJiGouID ,";
-                        SqlCmd.Parameters.Add("pJiGouID",OracleType.Number).Value=this.m_JiGouID;
+                        OraCmd.Parameters.Add("pJiGouID",OracleType.Number).Value=this.m_JiGouID;
                     }
                     else
                     {
@@ -1420,7 +1420,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
                     {
                          sqlExec+=" \"名称\",";
                         strValue+=":pMingCheng ,";
-                        SqlCmd.Parameters.Add("pMingCheng",OracleType.VarChar,64).Value=this.m_MingCheng;
+                        OraCmd.Parameters.Add("pMingCheng",OracleType.VarChar,64).Value=this.m_MingCheng;
                     }
                     else
                     {
@@ -1436,7 +1436,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
                     {
                          sqlExec+=" \"类型\",";
                         strValue+=":pLeiXing ,";
-                        SqlCmd.Parameters.Add("pLeiXing",OracleType.Number).Value=this.m_LeiXing;
+                        OraCmd.Parameters.Add("pLeiXing",OracleType.Number).Value=this.m_LeiXing;
                     }
                     else
                     {
@@ -1452,7 +1452,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
                     {
                          sqlExec+=" \"编码\",";
                         strValue+=":pBianMa ,";
-                        SqlCmd.Parameters.Add("pBianMa",OracleType.VarChar,40).Value=this.m_BianMa;
+                        OraCmd.Parameters.Add("pBianMa",OracleType.VarChar,40).Value=this.m_BianMa;
                     }
                     else
                     {
@@ -1468,7 +1468,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
                     {
                          sqlExec+=" \"级别\",";
                         strValue+=":pJiBie ,";
-                        SqlCmd.Parameters.Add("pJiBie",OracleType.Number).Value=this.m_JiBie;
+                        OraCmd.Parameters.Add("pJiBie",OracleType.Number).Value=this.m_JiBie;
                     }
                     else
                     {
@@ -1484,7 +1484,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
                     {
                          sqlExec+=" \"备注\",";
                         strValue+=":pBeiZhu ,";
-                        SqlCmd.Parameters.Add("pBeiZhu",OracleType.VarChar,128).Value=this.m_BeiZhu;
+                        OraCmd.Parameters.Add("pBeiZhu",OracleType.VarChar,128).Value=this.m_BeiZhu;
                     }
                     else
                     {
@@ -1500,7 +1500,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
                     {
                          sqlExec+=" \"PASSWORD\",";
                         strValue+=":pPASSWORD ,";
-                        SqlCmd.Parameters.Add("pPASSWORD",OracleType.VarChar,128).Value=this.m_PASSWORD;
+                        OraCmd.Parameters.Add("pPASSWORD",OracleType.VarChar,128).Value=this.m_PASSWORD;
                     }
                     else
                     {
@@ -1516,7 +1516,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
                     {
                          sqlExec+=" \"INDEXORDER\",";
                         strValue+=":pINDEXORDER ,";
-                        SqlCmd.Parameters.Add("pINDEXORDER",OracleType.Number).Value=this.m_INDEXORDER;
+                        OraCmd.Parameters.Add("pINDEXORDER",OracleType.Number).Value=this.m_INDEXORDER;
                     }
                     else
                     {
@@ -1532,7 +1532,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
                     {
                          sqlExec+=" \"行政区划\",";
                         strValue+=":pXingZhengQuHua ,";
-                        SqlCmd.Parameters.Add("pXingZhengQuHua",OracleType.VarChar,20).Value=this.m_XingZhengQuHua;
+                        OraCmd.Parameters.Add("pXingZhengQuHua",OracleType.VarChar,20).Value=this.m_XingZhengQuHua;
                     }
                     else
                     {
@@ -1548,7 +1548,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
                     {
                          sqlExec+=" \"主管人\",";
                         strValue+=":pZhuGuanRen ,";
-                        SqlCmd.Parameters.Add("pZhuGuanRen",OracleType.Number).Value=this.m_ZhuGuanRen;
+                        OraCmd.Parameters.Add("pZhuGuanRen",OracleType.Number).Value=this.m_ZhuGuanRen;
                     }
                     else
                     {
@@ -1564,7 +1564,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
                     {
                          sqlExec+=" \"描述\",";
                         strValue+=":pMiaoShu ,";
-                        SqlCmd.Parameters.Add("pMiaoShu",OracleType.VarChar,50).Value=this.m_MiaoShu;
+                        OraCmd.Parameters.Add("pMiaoShu",OracleType.VarChar,50).Value=this.m_MiaoShu;
                     }
                     else
                     {
@@ -1580,21 +1580,21 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
                 sqlExec = sqlExec.Substring(0,sqlExec.Length-1) + ")";
                 sqlExec = sqlExec + strValue.Substring(0,strValue.Length-1) + ")";
                 
-                SqlCmd.CommandText= sqlExec;
+                OraCmd.CommandText= sqlExec;
                 
-                return BaseDataHelper.ExecuteNonQueryOfOra(SqlCmd,ConnectionString, OraTra);
+                return BaseDataHelper.ExecuteNonQueryOfOra(OraCmd,ConnectionString, OraTra);
             }
             finally
             {
-                if(SqlCmd!=null)
-                    SqlCmd.Dispose();
+                if(OraCmd!=null)
+                    OraCmd.Dispose();
             }
         }
 
         private int UpdateOfOra(string ConnectionString, OracleTransaction OraTra)
         {
             string sqlExec = "update " + ConfigInfo.ORACLE_DBOWNER + @".FLOW_GROUPS Set";
-            OracleCommand SqlCmd = new OracleCommand();
+            OracleCommand OraCmd = new OracleCommand();
 
             try
             {
@@ -1603,7 +1603,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
                     if(m_JiGouID.Length > 0)
                     {
                         sqlExec += " \"机构ID\" = :pJiGouID,";
-                        SqlCmd.Parameters.Add("pJiGouID",OracleType.Number).Value=this.m_JiGouID;
+                        OraCmd.Parameters.Add("pJiGouID",OracleType.Number).Value=this.m_JiGouID;
                     }
                     else
                     {
@@ -1617,7 +1617,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
                     if(m_MingCheng.Length > 0)
                     {
                         sqlExec += " \"名称\" = :pMingCheng,";
-                        SqlCmd.Parameters.Add("pMingCheng",OracleType.VarChar,64).Value=this.m_MingCheng;
+                        OraCmd.Parameters.Add("pMingCheng",OracleType.VarChar,64).Value=this.m_MingCheng;
                     }
                     else
                     {
@@ -1631,7 +1631,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
                     if(m_LeiXing.Length > 0)
                     {
                         sqlExec += " \"类型\" = :pLeiXing,";
-                        SqlCmd.Parameters.Add("pLeiXing",OracleType.Number).Value=this.m_LeiXing;
+                        OraCmd.Parameters.Add("pLeiXing",OracleType.Number).Value=this.m_LeiXing;
                     }
                     else
                     {
@@ -1645,7 +1645,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
                     if(m_BianMa.Length > 0)
                     {
                         sqlExec += " \"编码\" = :pBianMa,";
-                        SqlCmd.Parameters.Add("pBianMa",OracleType.VarChar,40).Value=this.m_BianMa;
+                        OraCmd.Parameters.Add("pBianMa",OracleType.VarChar,40).Value=this.m_BianMa;
                     }
                     else
                     {
@@ -1659,7 +1659,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
                     if(m_JiBie.Length > 0)
                     {
                         sqlExec += " \"级别\" = :pJiBie,";
-                        SqlCmd.Parameters.Add("pJiBie",OracleType.Number).Value=this.m_JiBie;
+                        OraCmd.Parameters.Add("pJiBie",OracleType.Number).Value=this.m_JiBie;
                     }
                     else
                     {
@@ -1673,7 +1673,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
                     if(m_BeiZhu.Length > 0)
                     {
                         sqlExec += " \"备注\" = :pBeiZhu,";
-                        SqlCmd.Parameters.Add("pBeiZhu",OracleType.VarChar,128).Value=this.m_BeiZhu;
+                        OraCmd.Parameters.Add("pBeiZhu",OracleType.VarChar,128).Value=this.m_BeiZhu;
                     }
                     else
                     {
@@ -1687,7 +1687,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
                     if(m_PASSWORD.Length > 0)
                     {
                         sqlExec += " \"PASSWORD\" = :pPASSWORD,";
-                        SqlCmd.Parameters.Add("pPASSWORD",OracleType.VarChar,128).Value=this.m_PASSWORD;
+                        OraCmd.Parameters.Add("pPASSWORD",OracleType.VarChar,128).Value=this.m_PASSWORD;
                     }
                     else
                     {
@@ -1701,7 +1701,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
                     if(m_INDEXORDER.Length > 0)
                     {
                         sqlExec += " \"INDEXORDER\" = :pINDEXORDER,";
-                        SqlCmd.Parameters.Add("pINDEXORDER",OracleType.Number).Value=this.m_INDEXORDER;
+                        OraCmd.Parameters.Add("pINDEXORDER",OracleType.Number).Value=this.m_INDEXORDER;
                     }
                     else
                     {
@@ -1715,7 +1715,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
                     if(m_XingZhengQuHua.Length > 0)
                     {
                         sqlExec += " \"行政区划\" = :pXingZhengQuHua,";
-                        SqlCmd.Parameters.Add("pXingZhengQuHua",OracleType.VarChar,20).Value=this.m_XingZhengQuHua;
+                        OraCmd.Parameters.Add("pXingZhengQuHua",OracleType.VarChar,20).Value=this.m_XingZhengQuHua;
                     }
                     else
                     {
@@ -1729,7 +1729,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
                     if(m_ZhuGuanRen.Length > 0)
                     {
                         sqlExec += " \"主管人\" = :pZhuGuanRen,";
-                        SqlCmd.Parameters.Add("pZhuGuanRen",OracleType.Number).Value=this.m_ZhuGuanRen;
+                        OraCmd.Parameters.Add("pZhuGuanRen",OracleType.Number).Value=this.m_ZhuGuanRen;
                     }
                     else
                     {
@@ -1743,7 +1743,7 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
                     if(m_MiaoShu.Length > 0)
                     {
                         sqlExec += " \"描述\" = :pMiaoShu,";
-                        SqlCmd.Parameters.Add("pMiaoShu",OracleType.VarChar,50).Value=this.m_MiaoShu;
+                        OraCmd.Parameters.Add("pMiaoShu",OracleType.VarChar,50).Value=this.m_MiaoShu;
                     }
                     else
                     {
@@ -1759,17 +1759,17 @@ namespace TelraTix.WorkFlowDotNet.DataTblCtrlLayer
                 sqlExec = sqlExec.Substring(0,sqlExec.Length-1);
                 sqlExec += " where \"机构ID\" = :pPKJiGouID";
                 
-                SqlCmd.Parameters.AddWithValue(":pPKJiGouID",this.m_JiGouID);
+                OraCmd.Parameters.AddWithValue(":pPKJiGouID",this.m_JiGouID);
 
-                SqlCmd.CommandText= sqlExec;
+                OraCmd.CommandText= sqlExec;
                 
-                return BaseDataHelper.ExecuteNonQueryOfOra(SqlCmd,ConnectionString, OraTra);
+                return BaseDataHelper.ExecuteNonQueryOfOra(OraCmd,ConnectionString, OraTra);
             }
             finally
             {
-                if(SqlCmd!=null)
+                if(OraCmd!=null)
                 {
-                    SqlCmd.Dispose();
+                    OraCmd.Dispose();
                 }
             }
         }

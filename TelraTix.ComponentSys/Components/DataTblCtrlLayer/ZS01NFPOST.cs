@@ -647,7 +647,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 		#region UpdateSql
 		private int UpdateOfSql(string ConnectionString,SqlTransaction SqlTra)
 		{
-			string oraSql="update ZS01NFPOST Set";
+			string strSql="update ZS01NFPOST Set";
 			SqlCommand cmd= new SqlCommand();
 			try			
 			{
@@ -655,63 +655,63 @@ namespace TelraTix.Components.DataTblCtrlLayer
 				{
 				   if(m_ID.Length!=0)
 				   {
-				       oraSql +=  "  [ID] = @ID,";
+				       strSql +=  "  [ID] = @ID,";
 				       cmd.Parameters.Add("@ID",SqlDbType.Int).Value = m_ID;
 				   }
 				   else
-					   oraSql+="[ID] = null,";
+					   strSql+="[ID] = null,";
 				   m_FieldFlag[0]=false;	
 				}
 				if(m_PROVINCENAME!=null && m_FieldFlag[1])
 				{
 				   if(m_PROVINCENAME.Length!=0)
 				   {
-				       oraSql +=  "  [PROVINCENAME] = @PROVINCENAME,";
+				       strSql +=  "  [PROVINCENAME] = @PROVINCENAME,";
 				       cmd.Parameters.Add("@PROVINCENAME",SqlDbType.VarChar,50).Value = m_PROVINCENAME;
 				   }
 				   else
-					   oraSql+="[PROVINCENAME] = null,";
+					   strSql+="[PROVINCENAME] = null,";
 				   m_FieldFlag[1]=false;	
 				}
 				if(m_CITYNAME!=null && m_FieldFlag[2])
 				{
 				   if(m_CITYNAME.Length!=0)
 				   {
-				       oraSql +=  "  [CITYNAME] = @CITYNAME,";
+				       strSql +=  "  [CITYNAME] = @CITYNAME,";
 				       cmd.Parameters.Add("@CITYNAME",SqlDbType.VarChar,50).Value = m_CITYNAME;
 				   }
 				   else
-					   oraSql+="[CITYNAME] = null,";
+					   strSql+="[CITYNAME] = null,";
 				   m_FieldFlag[2]=false;	
 				}
 				if(m_POSTCODE!=null && m_FieldFlag[3])
 				{
 				   if(m_POSTCODE.Length!=0)
 				   {
-				       oraSql +=  "  [POSTCODE] = @POSTCODE,";
+				       strSql +=  "  [POSTCODE] = @POSTCODE,";
 				       cmd.Parameters.Add("@POSTCODE",SqlDbType.VarChar,40).Value = m_POSTCODE;
 				   }
 				   else
-					   oraSql+="[POSTCODE] = null,";
+					   strSql+="[POSTCODE] = null,";
 				   m_FieldFlag[3]=false;	
 				}
 				if(m_TELEPHONE!=null && m_FieldFlag[4])
 				{
 				   if(m_TELEPHONE.Length!=0)
 				   {
-				       oraSql +=  "  [TELEPHONE] = @TELEPHONE,";
+				       strSql +=  "  [TELEPHONE] = @TELEPHONE,";
 				       cmd.Parameters.Add("@TELEPHONE",SqlDbType.VarChar,40).Value = m_TELEPHONE;
 				   }
 				   else
-					   oraSql+="[TELEPHONE] = null,";
+					   strSql+="[TELEPHONE] = null,";
 				   m_FieldFlag[4]=false;	
 				}
-				if(oraSql.IndexOf(",",0)==-1)
+				if(strSql.IndexOf(",",0)==-1)
 					return 0;			
-                oraSql=oraSql.Substring(0, oraSql.Length-1);
-                oraSql =oraSql +" where [ID] = @pK_ID";
+                strSql=strSql.Substring(0, strSql.Length-1);
+                strSql =strSql +" where [ID] = @pK_ID";
                 cmd.Parameters.AddWithValue("@pK_ID",m_ID);
-                cmd.CommandText=oraSql;
+                cmd.CommandText=strSql;
 			    return BaseDataHelper.ExecuteNonQueryOfSql(cmd, ConnectionString, SqlTra);
 			}
 			finally
