@@ -1388,7 +1388,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
             string strSQL1 = @"insert into SYSMENUTREE (";
             string strSQL2 = @"Values(" ;
             
-            using (SqlCommand case1 = new SqlCommand())
+            using (SqlCommand cmd = new SqlCommand())
             {
                 if (m_ID0 != null)
                 {
@@ -1396,7 +1396,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     {
                         strSQL1 += @" [ID0],";
                         strSQL2 += @"@ID0 ,";
-						case1.Parameters.Add("@ID0",System.Data.SqlDbType.Int).Value = m_ID0;
+						cmd.Parameters.Add("@ID0",System.Data.SqlDbType.Int).Value = m_ID0;
                     }
                     else 
                     {
@@ -1411,7 +1411,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     {
                         strSQL1 += @" [NODEID],";
                         strSQL2 += @"@NODEID ,";
-						case1.Parameters.Add("@NODEID",System.Data.SqlDbType.Int).Value = m_NODEID;
+						cmd.Parameters.Add("@NODEID",System.Data.SqlDbType.Int).Value = m_NODEID;
                     }
                     else 
                     {
@@ -1426,7 +1426,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     {
                         strSQL1 += @" [NODENAME],";
                         strSQL2 += @"@NODENAME ,";
-						case1.Parameters.Add("@NODENAME",System.Data.SqlDbType.VarChar,100).Value = m_NODENAME;
+						cmd.Parameters.Add("@NODENAME",System.Data.SqlDbType.VarChar,100).Value = m_NODENAME;
                     }
                     else 
                     {
@@ -1441,7 +1441,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     {
                         strSQL1 += @" [PARENTID],";
                         strSQL2 += @"@PARENTID ,";
-						case1.Parameters.Add("@PARENTID",System.Data.SqlDbType.Int).Value = m_PARENTID;
+						cmd.Parameters.Add("@PARENTID",System.Data.SqlDbType.Int).Value = m_PARENTID;
                     }
                     else 
                     {
@@ -1456,7 +1456,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     {
                         strSQL1 += @" [PAGEURL],";
                         strSQL2 += @"@PAGEURL ,";
-						case1.Parameters.Add("@PAGEURL",System.Data.SqlDbType.VarChar,1024).Value = m_PAGEURL;
+						cmd.Parameters.Add("@PAGEURL",System.Data.SqlDbType.VarChar,1024).Value = m_PAGEURL;
                     }
                     else 
                     {
@@ -1471,7 +1471,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     {
                         strSQL1 += @" [OWNERGROUPCODE],";
                         strSQL2 += @"@OWNERGROUPCODE ,";
-						case1.Parameters.Add("@OWNERGROUPCODE",System.Data.SqlDbType.VarChar,2048).Value = m_OWNERGROUPCODE;
+						cmd.Parameters.Add("@OWNERGROUPCODE",System.Data.SqlDbType.VarChar,2048).Value = m_OWNERGROUPCODE;
                     }
                     else 
                     {
@@ -1486,7 +1486,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     {
                         strSQL1 += @" [ISCANMANAGE],";
                         strSQL2 += @"@ISCANMANAGE ,";
-						case1.Parameters.Add("@ISCANMANAGE",System.Data.SqlDbType.VarChar,1).Value = m_ISCANMANAGE;
+						cmd.Parameters.Add("@ISCANMANAGE",System.Data.SqlDbType.VarChar,1).Value = m_ISCANMANAGE;
                     }
                     else 
                     {
@@ -1501,7 +1501,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     {
                         strSQL1 += @" [ISHIDDEN],";
                         strSQL2 += @"@ISHIDDEN ,";
-						case1.Parameters.Add("@ISHIDDEN",System.Data.SqlDbType.VarChar,1).Value = m_ISHIDDEN;
+						cmd.Parameters.Add("@ISHIDDEN",System.Data.SqlDbType.VarChar,1).Value = m_ISHIDDEN;
                     }
                     else 
                     {
@@ -1516,7 +1516,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     {
                         strSQL1 += @" [EDITGROUPCODE],";
                         strSQL2 += @"@EDITGROUPCODE ,";
-						case1.Parameters.Add("@EDITGROUPCODE",System.Data.SqlDbType.VarChar,2048).Value = m_EDITGROUPCODE;
+						cmd.Parameters.Add("@EDITGROUPCODE",System.Data.SqlDbType.VarChar,2048).Value = m_EDITGROUPCODE;
                     }
                     else 
                     {
@@ -1531,7 +1531,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     {
                         strSQL1 += @" [TABLEID],";
                         strSQL2 += @"@TABLEID ,";
-						case1.Parameters.Add("@TABLEID",System.Data.SqlDbType.Int).Value = m_TABLEID;
+						cmd.Parameters.Add("@TABLEID",System.Data.SqlDbType.Int).Value = m_TABLEID;
                     }
                     else 
                     {
@@ -1546,7 +1546,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     {
                         strSQL1 += @" [ORDERID],";
                         strSQL2 += @"@ORDERID ,";
-						case1.Parameters.Add("@ORDERID",System.Data.SqlDbType.Int).Value = m_ORDERID;
+						cmd.Parameters.Add("@ORDERID",System.Data.SqlDbType.Int).Value = m_ORDERID;
                     }
                     else 
                     {
@@ -1561,7 +1561,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     {
                         strSQL1 += @" [DEFAULTIMGURL],";
                         strSQL2 += @"@DEFAULTIMGURL ,";
-						case1.Parameters.Add("@DEFAULTIMGURL",System.Data.SqlDbType.VarChar,100).Value = m_DEFAULTIMGURL;
+						cmd.Parameters.Add("@DEFAULTIMGURL",System.Data.SqlDbType.VarChar,100).Value = m_DEFAULTIMGURL;
                     }
                     else 
                     {
@@ -1576,7 +1576,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     {
                         strSQL1 += @" [EXPANDIMGURL],";
                         strSQL2 += @"@EXPANDIMGURL ,";
-						case1.Parameters.Add("@EXPANDIMGURL",System.Data.SqlDbType.VarChar,100).Value = m_EXPANDIMGURL;
+						cmd.Parameters.Add("@EXPANDIMGURL",System.Data.SqlDbType.VarChar,100).Value = m_EXPANDIMGURL;
                     }
                     else 
                     {
@@ -1591,7 +1591,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     {
                         strSQL1 += @" [SELECTIMGURL],";
                         strSQL2 += @"@SELECTIMGURL ,";
-						case1.Parameters.Add("@SELECTIMGURL",System.Data.SqlDbType.VarChar,100).Value = m_SELECTIMGURL;
+						cmd.Parameters.Add("@SELECTIMGURL",System.Data.SqlDbType.VarChar,100).Value = m_SELECTIMGURL;
                     }
                     else 
                     {
@@ -1606,7 +1606,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     {
                         strSQL1 += @" [RESERVE1],";
                         strSQL2 += @"@RESERVE1 ,";
-						case1.Parameters.Add("@RESERVE1",System.Data.SqlDbType.VarChar,1000).Value = m_RESERVE1;
+						cmd.Parameters.Add("@RESERVE1",System.Data.SqlDbType.VarChar,1000).Value = m_RESERVE1;
                     }
                     else 
                     {
@@ -1621,7 +1621,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     {
                         strSQL1 += @" [RESERVE2],";
                         strSQL2 += @"@RESERVE2 ,";
-						case1.Parameters.Add("@RESERVE2",System.Data.SqlDbType.VarChar,1000).Value = m_RESERVE2;
+						cmd.Parameters.Add("@RESERVE2",System.Data.SqlDbType.VarChar,1000).Value = m_RESERVE2;
                     }
                     else 
                     {
@@ -1634,10 +1634,10 @@ namespace TelraTix.Components.DataTblCtrlLayer
                 strSQL1 = strSQL1.Substring(0,strSQL1.Length-1) + ")";	
                 strSQL1 = strSQL1 + strSQL2.Substring(0,strSQL2.Length-1) + ")";
 
-                case1.CommandText = strSQL1 ;
+                cmd.CommandText = strSQL1 ;
                 int case2 = 0;
-                if (m_ID0 != null) case2 = BaseDataHelper.ExecuteNonQueryOfSql(case1,ConnectionString,SqlTra) ;
-                else{ m_ID0 = BaseDataHelper.GetAotuAddColValue(out case2, ConnectionString, SqlTra, case1); }
+                if (m_ID0 != null) case2 = BaseDataHelper.ExecuteNonQueryOfSql(cmd,ConnectionString,SqlTra) ;
+                else{ m_ID0 = BaseDataHelper.GetAotuAddColValue(out case2, ConnectionString, SqlTra, cmd); }
                 return case2;
             }
         }
@@ -1654,7 +1654,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
 
 			if (m_ID0 == null || m_ID0.Length == 0)  return 0;
             
-            using (OracleCommand case1 = new OracleCommand())
+            using (OracleCommand cmd = new OracleCommand())
             {
                 if (m_ID0 != null)
                 {
@@ -1662,7 +1662,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     {
                         strSQL1 += @" ""ID0"",";
                         strSQL2 += @":pID0 ,";
-						case1.Parameters.Add("pID0",OracleType.Number).Value = m_ID0;
+						cmd.Parameters.Add("pID0",OracleType.Number).Value = m_ID0;
                     }
                     else 
                     {
@@ -1677,7 +1677,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     {
                         strSQL1 += @" ""NODEID"",";
                         strSQL2 += @":pNODEID ,";
-						case1.Parameters.Add("pNODEID",OracleType.Number).Value = m_NODEID;
+						cmd.Parameters.Add("pNODEID",OracleType.Number).Value = m_NODEID;
                     }
                     else 
                     {
@@ -1692,7 +1692,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     {
                         strSQL1 += @" ""NODENAME"",";
                         strSQL2 += @":pNODENAME ,";
-						case1.Parameters.Add("pNODENAME",OracleType.VarChar,100).Value = m_NODENAME;
+						cmd.Parameters.Add("pNODENAME",OracleType.VarChar,100).Value = m_NODENAME;
                     }
                     else 
                     {
@@ -1707,7 +1707,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     {
                         strSQL1 += @" ""PARENTID"",";
                         strSQL2 += @":pPARENTID ,";
-						case1.Parameters.Add("pPARENTID",OracleType.Number).Value = m_PARENTID;
+						cmd.Parameters.Add("pPARENTID",OracleType.Number).Value = m_PARENTID;
                     }
                     else 
                     {
@@ -1722,7 +1722,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     {
                         strSQL1 += @" ""PAGEURL"",";
                         strSQL2 += @":pPAGEURL ,";
-						case1.Parameters.Add("pPAGEURL",OracleType.VarChar,1024).Value = m_PAGEURL;
+						cmd.Parameters.Add("pPAGEURL",OracleType.VarChar,1024).Value = m_PAGEURL;
                     }
                     else 
                     {
@@ -1737,7 +1737,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     {
                         strSQL1 += @" ""OWNERGROUPCODE"",";
                         strSQL2 += @":pOWNERGROUPCODE ,";
-						case1.Parameters.Add("pOWNERGROUPCODE",OracleType.VarChar,2048).Value = m_OWNERGROUPCODE;
+						cmd.Parameters.Add("pOWNERGROUPCODE",OracleType.VarChar,2048).Value = m_OWNERGROUPCODE;
                     }
                     else 
                     {
@@ -1752,7 +1752,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     {
                         strSQL1 += @" ""ISCANMANAGE"",";
                         strSQL2 += @":pISCANMANAGE ,";
-						case1.Parameters.Add("pISCANMANAGE",OracleType.VarChar,1).Value = m_ISCANMANAGE;
+						cmd.Parameters.Add("pISCANMANAGE",OracleType.VarChar,1).Value = m_ISCANMANAGE;
                     }
                     else 
                     {
@@ -1767,7 +1767,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     {
                         strSQL1 += @" ""ISHIDDEN"",";
                         strSQL2 += @":pISHIDDEN ,";
-						case1.Parameters.Add("pISHIDDEN",OracleType.VarChar,1).Value = m_ISHIDDEN;
+						cmd.Parameters.Add("pISHIDDEN",OracleType.VarChar,1).Value = m_ISHIDDEN;
                     }
                     else 
                     {
@@ -1782,7 +1782,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     {
                         strSQL1 += @" ""EDITGROUPCODE"",";
                         strSQL2 += @":pEDITGROUPCODE ,";
-						case1.Parameters.Add("pEDITGROUPCODE",OracleType.VarChar,2048).Value = m_EDITGROUPCODE;
+						cmd.Parameters.Add("pEDITGROUPCODE",OracleType.VarChar,2048).Value = m_EDITGROUPCODE;
                     }
                     else 
                     {
@@ -1797,7 +1797,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     {
                         strSQL1 += @" ""TABLEID"",";
                         strSQL2 += @":pTABLEID ,";
-						case1.Parameters.Add("pTABLEID",OracleType.Number).Value = m_TABLEID;
+						cmd.Parameters.Add("pTABLEID",OracleType.Number).Value = m_TABLEID;
                     }
                     else 
                     {
@@ -1812,7 +1812,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     {
                         strSQL1 += @" ""ORDERID"",";
                         strSQL2 += @":pORDERID ,";
-						case1.Parameters.Add("pORDERID",OracleType.Number).Value = m_ORDERID;
+						cmd.Parameters.Add("pORDERID",OracleType.Number).Value = m_ORDERID;
                     }
                     else 
                     {
@@ -1827,7 +1827,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     {
                         strSQL1 += @" ""DEFAULTIMGURL"",";
                         strSQL2 += @":pDEFAULTIMGURL ,";
-						case1.Parameters.Add("pDEFAULTIMGURL",OracleType.VarChar,100).Value = m_DEFAULTIMGURL;
+						cmd.Parameters.Add("pDEFAULTIMGURL",OracleType.VarChar,100).Value = m_DEFAULTIMGURL;
                     }
                     else 
                     {
@@ -1842,7 +1842,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     {
                         strSQL1 += @" ""EXPANDIMGURL"",";
                         strSQL2 += @":pEXPANDIMGURL ,";
-						case1.Parameters.Add("pEXPANDIMGURL",OracleType.VarChar,100).Value = m_EXPANDIMGURL;
+						cmd.Parameters.Add("pEXPANDIMGURL",OracleType.VarChar,100).Value = m_EXPANDIMGURL;
                     }
                     else 
                     {
@@ -1857,7 +1857,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     {
                         strSQL1 += @" ""SELECTIMGURL"",";
                         strSQL2 += @":pSELECTIMGURL ,";
-						case1.Parameters.Add("pSELECTIMGURL",OracleType.VarChar,100).Value = m_SELECTIMGURL;
+						cmd.Parameters.Add("pSELECTIMGURL",OracleType.VarChar,100).Value = m_SELECTIMGURL;
                     }
                     else
                     {
@@ -1872,7 +1872,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     {
                         strSQL1 += @" ""RESERVE1"",";
                         strSQL2 += @":pRESERVE1 ,";
-						case1.Parameters.Add("pRESERVE1",OracleType.VarChar,1000).Value = m_RESERVE1;
+						cmd.Parameters.Add("pRESERVE1",OracleType.VarChar,1000).Value = m_RESERVE1;
                     }
                     else 
                     {
@@ -1887,7 +1887,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     {
                         strSQL1 += @" ""RESERVE2"",";
                         strSQL2 += @":pRESERVE2 ,";
-						case1.Parameters.Add("pRESERVE2",OracleType.VarChar,1000).Value = m_RESERVE2;
+						cmd.Parameters.Add("pRESERVE2",OracleType.VarChar,1000).Value = m_RESERVE2;
                     }
                     else 
                     {
@@ -1900,8 +1900,8 @@ namespace TelraTix.Components.DataTblCtrlLayer
                 strSQL1 = strSQL1.Substring(0,strSQL1.Length-1) + ")";	
                 strSQL1 = strSQL1 + strSQL2.Substring(0,strSQL2.Length-1) + ")";
 
-                case1.CommandText = strSQL1;
-                return BaseDataHelper.ExecuteNonQueryOfOra(case1,ConnectionString,OraTra);	
+                cmd.CommandText = strSQL1;
+                return BaseDataHelper.ExecuteNonQueryOfOra(cmd,ConnectionString,OraTra);	
             }
         }
 
@@ -1914,14 +1914,14 @@ namespace TelraTix.Components.DataTblCtrlLayer
         {
             string strSQL = "update " + ConfigInfo.ORACLE_DBOWNER + ".SYSMENUTREE Set";
 
-            using (OracleCommand Case1 = new OracleCommand())
+            using (OracleCommand cmd = new OracleCommand())
             {
                 if (m_ID0 != null && m_FieldFlag[0] == true)
                 {
                     if (m_ID0.Length != 0)
                     {
                         strSQL += @" ""ID0"" = :pID0,";
-                        Case1.Parameters.Add("pID0",OracleType.Number).Value = m_ID0;
+                        cmd.Parameters.Add("pID0",OracleType.Number).Value = m_ID0;
                     }
                     else
                     {
@@ -1934,7 +1934,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     if (m_NODEID.Length != 0)
                     {
                         strSQL += @" ""NODEID"" = :pNODEID,";
-                        Case1.Parameters.Add("pNODEID",OracleType.Number).Value = m_NODEID;
+                        cmd.Parameters.Add("pNODEID",OracleType.Number).Value = m_NODEID;
                     }
                     else
                     {
@@ -1947,7 +1947,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     if (m_NODENAME.Length != 0)
                     {
                         strSQL += @" ""NODENAME"" = :pNODENAME,";
-                        Case1.Parameters.Add("pNODENAME",OracleType.VarChar,100).Value = m_NODENAME;
+                        cmd.Parameters.Add("pNODENAME",OracleType.VarChar,100).Value = m_NODENAME;
                     }
                     else
                     {
@@ -1960,7 +1960,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     if (m_PARENTID.Length != 0)
                     {
                         strSQL += @" ""PARENTID"" = :pPARENTID,";
-                        Case1.Parameters.Add("pPARENTID",OracleType.Number).Value = m_PARENTID;
+                        cmd.Parameters.Add("pPARENTID",OracleType.Number).Value = m_PARENTID;
                     }
                     else
                     {
@@ -1973,7 +1973,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     if (m_PAGEURL.Length != 0)
                     {
                         strSQL += @" ""PAGEURL"" = :pPAGEURL,";
-                        Case1.Parameters.Add("pPAGEURL",OracleType.VarChar,1024).Value = m_PAGEURL;
+                        cmd.Parameters.Add("pPAGEURL",OracleType.VarChar,1024).Value = m_PAGEURL;
                     }
                     else
                     {
@@ -1986,7 +1986,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     if (m_OWNERGROUPCODE.Length != 0)
                     {
                         strSQL += @" ""OWNERGROUPCODE"" = :pOWNERGROUPCODE,";
-                        Case1.Parameters.Add("pOWNERGROUPCODE",OracleType.VarChar,2048).Value = m_OWNERGROUPCODE;
+                        cmd.Parameters.Add("pOWNERGROUPCODE",OracleType.VarChar,2048).Value = m_OWNERGROUPCODE;
                     }
                     else
                     {
@@ -1999,7 +1999,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     if (m_ISCANMANAGE.Length != 0)
                     {
                         strSQL += @" ""ISCANMANAGE"" = :pISCANMANAGE,";
-                        Case1.Parameters.Add("pISCANMANAGE",OracleType.VarChar,1).Value = m_ISCANMANAGE;
+                        cmd.Parameters.Add("pISCANMANAGE",OracleType.VarChar,1).Value = m_ISCANMANAGE;
                     }
                     else
                     {
@@ -2012,7 +2012,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     if (m_ISHIDDEN.Length != 0)
                     {
                         strSQL += @" ""ISHIDDEN"" = :pISHIDDEN,";
-                        Case1.Parameters.Add("pISHIDDEN",OracleType.VarChar,1).Value = m_ISHIDDEN;
+                        cmd.Parameters.Add("pISHIDDEN",OracleType.VarChar,1).Value = m_ISHIDDEN;
                     }
                     else
                     {
@@ -2025,7 +2025,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     if (m_EDITGROUPCODE.Length != 0)
                     {
                         strSQL += @" ""EDITGROUPCODE"" = :pEDITGROUPCODE,";
-                        Case1.Parameters.Add("pEDITGROUPCODE",OracleType.VarChar,2048).Value = m_EDITGROUPCODE;
+                        cmd.Parameters.Add("pEDITGROUPCODE",OracleType.VarChar,2048).Value = m_EDITGROUPCODE;
                     }
                     else
                     {
@@ -2038,7 +2038,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     if (m_TABLEID.Length != 0)
                     {
                         strSQL += @" ""TABLEID"" = :pTABLEID,";
-                        Case1.Parameters.Add("pTABLEID",OracleType.Number).Value = m_TABLEID;
+                        cmd.Parameters.Add("pTABLEID",OracleType.Number).Value = m_TABLEID;
                     }
                     else
                     {
@@ -2051,7 +2051,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     if (m_ORDERID.Length != 0)
                     {
                         strSQL += @" ""ORDERID"" = :pORDERID,";
-                        Case1.Parameters.Add("pORDERID",OracleType.Number).Value = m_ORDERID;
+                        cmd.Parameters.Add("pORDERID",OracleType.Number).Value = m_ORDERID;
                     }
                     else
                     {
@@ -2064,7 +2064,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     if (m_DEFAULTIMGURL.Length != 0)
                     {
                         strSQL += @" ""DEFAULTIMGURL"" = :pDEFAULTIMGURL,";
-                        Case1.Parameters.Add("pDEFAULTIMGURL",OracleType.VarChar,100).Value = m_DEFAULTIMGURL;
+                        cmd.Parameters.Add("pDEFAULTIMGURL",OracleType.VarChar,100).Value = m_DEFAULTIMGURL;
                     }
                     else
                     {
@@ -2077,7 +2077,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     if (m_EXPANDIMGURL.Length != 0)
                     {
                         strSQL += @" ""EXPANDIMGURL"" = :pEXPANDIMGURL,";
-                        Case1.Parameters.Add("pEXPANDIMGURL",OracleType.VarChar,100).Value = m_EXPANDIMGURL;
+                        cmd.Parameters.Add("pEXPANDIMGURL",OracleType.VarChar,100).Value = m_EXPANDIMGURL;
                     }
                     else
                     {
@@ -2090,7 +2090,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     if (m_SELECTIMGURL.Length != 0)
                     {
                         strSQL += @" ""SELECTIMGURL"" = :pSELECTIMGURL,";
-                        Case1.Parameters.Add("pSELECTIMGURL",OracleType.VarChar,100).Value = m_SELECTIMGURL;
+                        cmd.Parameters.Add("pSELECTIMGURL",OracleType.VarChar,100).Value = m_SELECTIMGURL;
                     }
                     else
                     {
@@ -2103,7 +2103,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     if (m_RESERVE1.Length != 0)
                     {
                         strSQL += @" ""RESERVE1"" = :pRESERVE1,";
-                        Case1.Parameters.Add("pRESERVE1",OracleType.VarChar,1000).Value = m_RESERVE1;
+                        cmd.Parameters.Add("pRESERVE1",OracleType.VarChar,1000).Value = m_RESERVE1;
                     }
                     else
                     {
@@ -2116,7 +2116,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     if (m_RESERVE2.Length != 0)
                     {
                         strSQL += @" ""RESERVE2"" = :pRESERVE2,";
-                        Case1.Parameters.Add("pRESERVE2",OracleType.VarChar,1000).Value = m_RESERVE2;
+                        cmd.Parameters.Add("pRESERVE2",OracleType.VarChar,1000).Value = m_RESERVE2;
                     }
                     else
                     {
@@ -2127,10 +2127,10 @@ namespace TelraTix.Components.DataTblCtrlLayer
                 if (strSQL.IndexOf(",",0) == -1) return 0;
                 strSQL = strSQL.Substring(0,strSQL.Length-1);
                 strSQL += " where \"ID0\" = :pPKID0";
-                Case1.Parameters.AddWithValue(":pPKID0",m_ID0);
-                Case1.CommandText = strSQL;
+                cmd.Parameters.AddWithValue(":pPKID0",m_ID0);
+                cmd.CommandText = strSQL;
 
-                return BaseDataHelper.ExecuteNonQueryOfOra(Case1,ConnectionString,OraTra);
+                return BaseDataHelper.ExecuteNonQueryOfOra(cmd,ConnectionString,OraTra);
             }
         }
 
@@ -2143,14 +2143,14 @@ namespace TelraTix.Components.DataTblCtrlLayer
         {
             string strSQL = "update SYSMENUTREE Set";
             
-            using (SqlCommand Case1 = new SqlCommand()) 
+            using (SqlCommand cmd = new SqlCommand()) 
             {
                 if (m_ID0 != null && m_FieldFlag[0] == true)
                 {
                     if (m_ID0.Length != 0)
                     {
                         strSQL += @"  [ID0] = @ID0,";
-                        Case1.Parameters.Add("@ID0",System.Data.SqlDbType.Int).Value = m_ID0;
+                        cmd.Parameters.Add("@ID0",System.Data.SqlDbType.Int).Value = m_ID0;
                     }
                     else 
                     {
@@ -2163,7 +2163,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     if (m_NODEID.Length != 0)
                     {
                         strSQL += @"  [NODEID] = @NODEID,";
-                        Case1.Parameters.Add("@NODEID",System.Data.SqlDbType.Int).Value = m_NODEID;
+                        cmd.Parameters.Add("@NODEID",System.Data.SqlDbType.Int).Value = m_NODEID;
                     }
                     else 
                     {
@@ -2176,7 +2176,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     if (m_NODENAME.Length != 0)
                     {
                         strSQL += @"  [NODENAME] = @NODENAME,";
-                        Case1.Parameters.Add("@NODENAME",System.Data.SqlDbType.VarChar,100).Value = m_NODENAME;
+                        cmd.Parameters.Add("@NODENAME",System.Data.SqlDbType.VarChar,100).Value = m_NODENAME;
                     }
                     else 
                     {
@@ -2189,7 +2189,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     if (m_PARENTID.Length != 0)
                     {
                         strSQL += @"  [PARENTID] = @PARENTID,";
-                        Case1.Parameters.Add("@PARENTID",System.Data.SqlDbType.Int).Value = m_PARENTID;
+                        cmd.Parameters.Add("@PARENTID",System.Data.SqlDbType.Int).Value = m_PARENTID;
                     }
                     else 
                     {
@@ -2202,7 +2202,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     if (m_PAGEURL.Length != 0)
                     {
                         strSQL += @"  [PAGEURL] = @PAGEURL,";
-                        Case1.Parameters.Add("@PAGEURL",System.Data.SqlDbType.VarChar,1024).Value = m_PAGEURL;
+                        cmd.Parameters.Add("@PAGEURL",System.Data.SqlDbType.VarChar,1024).Value = m_PAGEURL;
                     }
                     else 
                     {
@@ -2215,7 +2215,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     if (m_OWNERGROUPCODE.Length != 0)
                     {
                         strSQL += @"  [OWNERGROUPCODE] = @OWNERGROUPCODE,";
-                        Case1.Parameters.Add("@OWNERGROUPCODE",System.Data.SqlDbType.VarChar,2048).Value = m_OWNERGROUPCODE;
+                        cmd.Parameters.Add("@OWNERGROUPCODE",System.Data.SqlDbType.VarChar,2048).Value = m_OWNERGROUPCODE;
                     }
                     else 
                     {
@@ -2228,7 +2228,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     if (m_ISCANMANAGE.Length != 0)
                     {
                         strSQL += @"  [ISCANMANAGE] = @ISCANMANAGE,";
-                        Case1.Parameters.Add("@ISCANMANAGE",System.Data.SqlDbType.VarChar,1).Value = m_ISCANMANAGE;
+                        cmd.Parameters.Add("@ISCANMANAGE",System.Data.SqlDbType.VarChar,1).Value = m_ISCANMANAGE;
                     }
                     else 
                     {
@@ -2241,7 +2241,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     if (m_ISHIDDEN.Length != 0)
                     {
                         strSQL += @"  [ISHIDDEN] = @ISHIDDEN,";
-                        Case1.Parameters.Add("@ISHIDDEN",System.Data.SqlDbType.VarChar,1).Value = m_ISHIDDEN;
+                        cmd.Parameters.Add("@ISHIDDEN",System.Data.SqlDbType.VarChar,1).Value = m_ISHIDDEN;
                     }
                     else 
                     {
@@ -2254,7 +2254,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     if (m_EDITGROUPCODE.Length != 0)
                     {
                         strSQL += @"  [EDITGROUPCODE] = @EDITGROUPCODE,";
-                        Case1.Parameters.Add("@EDITGROUPCODE",System.Data.SqlDbType.VarChar,2048).Value = m_EDITGROUPCODE;
+                        cmd.Parameters.Add("@EDITGROUPCODE",System.Data.SqlDbType.VarChar,2048).Value = m_EDITGROUPCODE;
                     }
                     else 
                     {
@@ -2267,7 +2267,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     if (m_TABLEID.Length != 0)
                     {
                         strSQL += @"  [TABLEID] = @TABLEID,";
-                        Case1.Parameters.Add("@TABLEID",System.Data.SqlDbType.Int).Value = m_TABLEID;
+                        cmd.Parameters.Add("@TABLEID",System.Data.SqlDbType.Int).Value = m_TABLEID;
                     }
                     else 
                     {
@@ -2280,7 +2280,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     if (m_ORDERID.Length != 0)
                     {
                         strSQL += @"  [ORDERID] = @ORDERID,";
-                        Case1.Parameters.Add("@ORDERID",System.Data.SqlDbType.Int).Value = m_ORDERID;
+                        cmd.Parameters.Add("@ORDERID",System.Data.SqlDbType.Int).Value = m_ORDERID;
                     }
                     else 
                     {
@@ -2293,7 +2293,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     if (m_DEFAULTIMGURL.Length != 0)
                     {
                         strSQL += @"  [DEFAULTIMGURL] = @DEFAULTIMGURL,";
-                        Case1.Parameters.Add("@DEFAULTIMGURL",System.Data.SqlDbType.VarChar,100).Value = m_DEFAULTIMGURL;
+                        cmd.Parameters.Add("@DEFAULTIMGURL",System.Data.SqlDbType.VarChar,100).Value = m_DEFAULTIMGURL;
                     }
                     else 
                     {
@@ -2306,7 +2306,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     if (m_EXPANDIMGURL.Length != 0)
                     {
                         strSQL += @"  [EXPANDIMGURL] = @EXPANDIMGURL,";
-                        Case1.Parameters.Add("@EXPANDIMGURL",System.Data.SqlDbType.VarChar,100).Value = m_EXPANDIMGURL;
+                        cmd.Parameters.Add("@EXPANDIMGURL",System.Data.SqlDbType.VarChar,100).Value = m_EXPANDIMGURL;
                     }
                     else 
                     {
@@ -2319,7 +2319,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     if (m_SELECTIMGURL.Length != 0)
                     {
                         strSQL += @"  [SELECTIMGURL] = @SELECTIMGURL,";
-                        Case1.Parameters.Add("@SELECTIMGURL",System.Data.SqlDbType.VarChar,100).Value = m_SELECTIMGURL;
+                        cmd.Parameters.Add("@SELECTIMGURL",System.Data.SqlDbType.VarChar,100).Value = m_SELECTIMGURL;
                     }
                     else 
                     {
@@ -2332,7 +2332,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     if (m_RESERVE1.Length != 0)
                     {
                         strSQL += @"  [RESERVE1] = @RESERVE1,";
-                        Case1.Parameters.Add("@RESERVE1",System.Data.SqlDbType.VarChar,1000).Value = m_RESERVE1;
+                        cmd.Parameters.Add("@RESERVE1",System.Data.SqlDbType.VarChar,1000).Value = m_RESERVE1;
                     }
                     else 
                     {
@@ -2345,7 +2345,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
                     if (m_RESERVE2.Length != 0)
                     {
                         strSQL += @"  [RESERVE2] = @RESERVE2,";
-                        Case1.Parameters.Add("@RESERVE2",System.Data.SqlDbType.VarChar,1000).Value = m_RESERVE2;
+                        cmd.Parameters.Add("@RESERVE2",System.Data.SqlDbType.VarChar,1000).Value = m_RESERVE2;
                     }
                     else 
                     {
@@ -2356,10 +2356,10 @@ namespace TelraTix.Components.DataTblCtrlLayer
                 if (strSQL.IndexOf(",",0) == -1) return 0;
                 strSQL = strSQL.Substring(0,strSQL.Length-1);
                 strSQL += " where [ID0] = @pK_ID0";
-                Case1.Parameters.AddWithValue("@pK_ID0",m_ID0);
-                Case1.CommandText = strSQL;
+                cmd.Parameters.AddWithValue("@pK_ID0",m_ID0);
+                cmd.CommandText = strSQL;
 
-                return BaseDataHelper.ExecuteNonQueryOfSql(Case1,ConnectionString,SqlTra);
+                return BaseDataHelper.ExecuteNonQueryOfSql(cmd,ConnectionString,SqlTra);
             }
         }
         #endregion

@@ -835,7 +835,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
       string oldInsertCMDString = "insert into " + TblName + " (";
       string oldValueCMDString = "Values(";
       
-      SqlCommand oldCommand = new SqlCommand();
+      SqlCommand cmd = new SqlCommand();
       try
       {
         if(m_ID0!=null)
@@ -844,7 +844,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
           {
             oldInsertCMDString += " [ID0],";
             oldValueCMDString += "@ID0 ,";
-            oldCommand.Parameters.Add("@ID0",SqlDbType.BigInt).Value = m_ID0;
+            cmd.Parameters.Add("@ID0",SqlDbType.BigInt).Value = m_ID0;
           }
           else
           {
@@ -859,7 +859,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
           {
             oldInsertCMDString += " [CASETYPE],";
             oldValueCMDString += "@CASETYPE ,";
-            oldCommand.Parameters.Add("@CASETYPE",SqlDbType.VarChar, 200).Value = m_CASETYPE;
+            cmd.Parameters.Add("@CASETYPE",SqlDbType.VarChar, 200).Value = m_CASETYPE;
           }
           else
           {
@@ -874,7 +874,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
           {
             oldInsertCMDString += " [TCTYPE],";
             oldValueCMDString += "@TCTYPE ,";
-            oldCommand.Parameters.Add("@TCTYPE",SqlDbType.VarChar, 100).Value = m_TCTYPE;
+            cmd.Parameters.Add("@TCTYPE",SqlDbType.VarChar, 100).Value = m_TCTYPE;
           }
           else
           {
@@ -889,7 +889,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
           {
             oldInsertCMDString += " [SPCONTENT],";
             oldValueCMDString += "@SPCONTENT ,";
-            oldCommand.Parameters.Add("@SPCONTENT",SqlDbType.Text).Value = m_SPCONTENT;
+            cmd.Parameters.Add("@SPCONTENT",SqlDbType.Text).Value = m_SPCONTENT;
           }
           else
           {
@@ -904,7 +904,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
           {
             oldInsertCMDString += " [USERID],";
             oldValueCMDString += "@USERID ,";
-            oldCommand.Parameters.Add("@USERID",SqlDbType.VarChar, 80).Value = m_USERID;
+            cmd.Parameters.Add("@USERID",SqlDbType.VarChar, 80).Value = m_USERID;
           }
           else
           {
@@ -919,7 +919,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
           {
             oldInsertCMDString += " [OWNERTYPE],";
             oldValueCMDString += "@OWNERTYPE ,";
-            oldCommand.Parameters.Add("@OWNERTYPE",SqlDbType.VarChar, 50).Value = m_OWNERTYPE;
+            cmd.Parameters.Add("@OWNERTYPE",SqlDbType.VarChar, 50).Value = m_OWNERTYPE;
           }
           else
           {
@@ -934,7 +934,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
           {
             oldInsertCMDString += " [UNUSED1],";
             oldValueCMDString += "@UNUSED1 ,";
-            oldCommand.Parameters.Add("@UNUSED1",SqlDbType.VarChar, 200).Value = m_UNUSED1;
+            cmd.Parameters.Add("@UNUSED1",SqlDbType.VarChar, 200).Value = m_UNUSED1;
           }
           else
           {
@@ -949,7 +949,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
           {
             oldInsertCMDString += " [UNUSED2],";
             oldValueCMDString += "@UNUSED2 ,";
-            oldCommand.Parameters.Add("@UNUSED2",SqlDbType.VarChar, 200).Value = m_UNUSED2;
+            cmd.Parameters.Add("@UNUSED2",SqlDbType.VarChar, 200).Value = m_UNUSED2;
           }
           else
           {
@@ -961,26 +961,26 @@ namespace TelraTix.Components.DataTblCtrlLayer
         if(oldInsertCMDString.IndexOf(",",0)==-1) return 0;
         oldInsertCMDString = oldInsertCMDString.Substring(0, oldInsertCMDString.Length-1) + ")";
         oldInsertCMDString += oldValueCMDString.Substring(0, oldValueCMDString.Length-1) + ")";
-        oldCommand.CommandText = oldInsertCMDString;
+        cmd.CommandText = oldInsertCMDString;
         int oldResultValue = 0;
         if(m_ID0!=null)
-          oldResultValue = BaseDataHelper.ExecuteNonQueryOfSql(oldCommand, ConnectionString, SqlTra);
+          oldResultValue = BaseDataHelper.ExecuteNonQueryOfSql(cmd, ConnectionString, SqlTra);
         else
         {
-          m_ID0 = BaseDataHelper.GetAotuAddColValue(out oldResultValue, ConnectionString, SqlTra, oldCommand);
+          m_ID0 = BaseDataHelper.GetAotuAddColValue(out oldResultValue, ConnectionString, SqlTra, cmd);
         }
         return oldResultValue;
       }
       finally
       {
-        if(oldCommand!= null) oldCommand.Dispose();
+        if(cmd!= null) cmd.Dispose();
       }
     }
 
     private int UpdateOfSql(string ConnectionString, SqlTransaction SqlTra)
     {
       string oldUpdateCMDString = "update " + TblName + " Set";
-      SqlCommand oldCommand = new SqlCommand();
+      SqlCommand cmd = new SqlCommand();
       try
       {
         if(m_ID0!=null && m_FieldFlag[0])
@@ -988,7 +988,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
           if(m_ID0.Length>0)
           {
             oldUpdateCMDString += "  [ID0] = @ID0,";
-            oldCommand.Parameters.Add("@ID0",SqlDbType.BigInt).Value = m_ID0;
+            cmd.Parameters.Add("@ID0",SqlDbType.BigInt).Value = m_ID0;
           }
           else
           {
@@ -1001,7 +1001,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
           if(m_CASETYPE.Length>0)
           {
             oldUpdateCMDString += "  [CASETYPE] = @CASETYPE,";
-            oldCommand.Parameters.Add("@CASETYPE",SqlDbType.VarChar, 200).Value = m_CASETYPE;
+            cmd.Parameters.Add("@CASETYPE",SqlDbType.VarChar, 200).Value = m_CASETYPE;
           }
           else
           {
@@ -1014,7 +1014,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
           if(m_TCTYPE.Length>0)
           {
             oldUpdateCMDString += "  [TCTYPE] = @TCTYPE,";
-            oldCommand.Parameters.Add("@TCTYPE",SqlDbType.VarChar, 100).Value = m_TCTYPE;
+            cmd.Parameters.Add("@TCTYPE",SqlDbType.VarChar, 100).Value = m_TCTYPE;
           }
           else
           {
@@ -1027,7 +1027,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
           if(m_SPCONTENT.Length>0)
           {
             oldUpdateCMDString += "  [SPCONTENT] = @SPCONTENT,";
-            oldCommand.Parameters.Add("@SPCONTENT",SqlDbType.Text).Value = m_SPCONTENT;
+            cmd.Parameters.Add("@SPCONTENT",SqlDbType.Text).Value = m_SPCONTENT;
           }
           else
           {
@@ -1040,7 +1040,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
           if(m_USERID.Length>0)
           {
             oldUpdateCMDString += "  [USERID] = @USERID,";
-            oldCommand.Parameters.Add("@USERID",SqlDbType.VarChar, 80).Value = m_USERID;
+            cmd.Parameters.Add("@USERID",SqlDbType.VarChar, 80).Value = m_USERID;
           }
           else
           {
@@ -1053,7 +1053,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
           if(m_OWNERTYPE.Length>0)
           {
             oldUpdateCMDString += "  [OWNERTYPE] = @OWNERTYPE,";
-            oldCommand.Parameters.Add("@OWNERTYPE",SqlDbType.VarChar, 50).Value = m_OWNERTYPE;
+            cmd.Parameters.Add("@OWNERTYPE",SqlDbType.VarChar, 50).Value = m_OWNERTYPE;
           }
           else
           {
@@ -1066,7 +1066,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
           if(m_UNUSED1.Length>0)
           {
             oldUpdateCMDString += "  [UNUSED1] = @UNUSED1,";
-            oldCommand.Parameters.Add("@UNUSED1",SqlDbType.VarChar, 200).Value = m_UNUSED1;
+            cmd.Parameters.Add("@UNUSED1",SqlDbType.VarChar, 200).Value = m_UNUSED1;
           }
           else
           {
@@ -1079,7 +1079,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
           if(m_UNUSED2.Length>0)
           {
             oldUpdateCMDString += "  [UNUSED2] = @UNUSED2,";
-            oldCommand.Parameters.Add("@UNUSED2",SqlDbType.VarChar, 200).Value = m_UNUSED2;
+            cmd.Parameters.Add("@UNUSED2",SqlDbType.VarChar, 200).Value = m_UNUSED2;
           }
           else
           {
@@ -1090,15 +1090,15 @@ namespace TelraTix.Components.DataTblCtrlLayer
         if(oldUpdateCMDString.IndexOf(",",0)==-1) return 0;
         oldUpdateCMDString = oldUpdateCMDString.Substring(0, oldUpdateCMDString.Length-1);
         oldUpdateCMDString += " where [ID0] = @pK_ID0";
-        oldCommand.Parameters.AddWithValue("@pK_ID0", m_ID0);
-        oldCommand.CommandText = oldUpdateCMDString;
-        return BaseDataHelper.ExecuteNonQueryOfSql(oldCommand, ConnectionString, SqlTra);
+        cmd.Parameters.AddWithValue("@pK_ID0", m_ID0);
+        cmd.CommandText = oldUpdateCMDString;
+        return BaseDataHelper.ExecuteNonQueryOfSql(cmd, ConnectionString, SqlTra);
       }
       finally
       {
-        if(oldCommand!=null)
+        if(cmd!=null)
         {
-          oldCommand.Dispose();
+          cmd.Dispose();
         }
       }
     }
@@ -1110,7 +1110,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
       string oldInsertCMDString = "insert into " + ConfigInfo.ORACLE_DBOWNER + "." + TblName + " (";
       string oldValueCMDString = "Values(";
       
-      OracleCommand oldCommand = new OracleCommand();
+      OracleCommand cmd = new OracleCommand();
       try
       {
         if(m_ID0!=null)
@@ -1119,7 +1119,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
           {
             oldInsertCMDString += " \"ID0\",";
             oldValueCMDString += ":pID0 ,";
-            oldCommand.Parameters.Add("pID0",OracleType.Number).Value=m_ID0;
+            cmd.Parameters.Add("pID0",OracleType.Number).Value=m_ID0;
           }
           else
           {
@@ -1134,7 +1134,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
           {
             oldInsertCMDString += " \"CASETYPE\",";
             oldValueCMDString += ":pCASETYPE ,";
-            oldCommand.Parameters.Add("pCASETYPE",OracleType.VarChar, 200).Value=m_CASETYPE;
+            cmd.Parameters.Add("pCASETYPE",OracleType.VarChar, 200).Value=m_CASETYPE;
           }
           else
           {
@@ -1149,7 +1149,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
           {
             oldInsertCMDString += " \"TCTYPE\",";
             oldValueCMDString += ":pTCTYPE ,";
-            oldCommand.Parameters.Add("pTCTYPE",OracleType.VarChar, 100).Value=m_TCTYPE;
+            cmd.Parameters.Add("pTCTYPE",OracleType.VarChar, 100).Value=m_TCTYPE;
           }
           else
           {
@@ -1164,7 +1164,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
           {
             oldInsertCMDString += " \"SPCONTENT\",";
             oldValueCMDString += ":pSPCONTENT ,";
-            oldCommand.Parameters.Add("pSPCONTENT",OracleType.Clob).Value=m_SPCONTENT;
+            cmd.Parameters.Add("pSPCONTENT",OracleType.Clob).Value=m_SPCONTENT;
           }
           else
           {
@@ -1179,7 +1179,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
           {
             oldInsertCMDString += " \"USERID\",";
             oldValueCMDString += ":pUSERID ,";
-            oldCommand.Parameters.Add("pUSERID",OracleType.VarChar, 80).Value=m_USERID;
+            cmd.Parameters.Add("pUSERID",OracleType.VarChar, 80).Value=m_USERID;
           }
           else
           {
@@ -1194,7 +1194,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
           {
             oldInsertCMDString += " \"OWNERTYPE\",";
             oldValueCMDString += ":pOWNERTYPE ,";
-            oldCommand.Parameters.Add("pOWNERTYPE",OracleType.VarChar, 50).Value=m_OWNERTYPE;
+            cmd.Parameters.Add("pOWNERTYPE",OracleType.VarChar, 50).Value=m_OWNERTYPE;
           }
           else
           {
@@ -1209,7 +1209,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
           {
             oldInsertCMDString += " \"UNUSED1\",";
             oldValueCMDString += ":pUNUSED1 ,";
-            oldCommand.Parameters.Add("pUNUSED1",OracleType.VarChar, 200).Value=m_UNUSED1;
+            cmd.Parameters.Add("pUNUSED1",OracleType.VarChar, 200).Value=m_UNUSED1;
           }
           else
           {
@@ -1224,7 +1224,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
           {
             oldInsertCMDString += " \"UNUSED2\",";
             oldValueCMDString += ":pUNUSED2 ,";
-            oldCommand.Parameters.Add("pUNUSED2",OracleType.VarChar, 200).Value=m_UNUSED2;
+            cmd.Parameters.Add("pUNUSED2",OracleType.VarChar, 200).Value=m_UNUSED2;
           }
           else
           {
@@ -1236,19 +1236,19 @@ namespace TelraTix.Components.DataTblCtrlLayer
         if(oldInsertCMDString.IndexOf(",",0)==-1) return 0;
         oldInsertCMDString = oldInsertCMDString.Substring(0, oldInsertCMDString.Length-1) + ")";
         oldInsertCMDString += oldValueCMDString.Substring(0, oldValueCMDString.Length-1) + ")";
-        oldCommand.CommandText = oldInsertCMDString;
-        return BaseDataHelper.ExecuteNonQueryOfOra(oldCommand, ConnectionString, OraTra);
+        cmd.CommandText = oldInsertCMDString;
+        return BaseDataHelper.ExecuteNonQueryOfOra(cmd, ConnectionString, OraTra);
       }
       finally
       {
-        if(oldCommand!= null) oldCommand.Dispose();
+        if(cmd!= null) cmd.Dispose();
       }
     }
 
     private int UpdateOfOra(string ConnectionString, OracleTransaction OraTra)
     {
       string oldUpdateCMDString = "update " + ConfigInfo.ORACLE_DBOWNER + "." + TblName + " Set";
-      OracleCommand oldCommand = new OracleCommand();
+      OracleCommand cmd = new OracleCommand();
       try
       {
         if(m_ID0!=null && m_FieldFlag[0])
@@ -1256,7 +1256,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
           if(m_ID0.Length>0)
           {
             oldUpdateCMDString += " \"ID0\" = :pID0,";
-            oldCommand.Parameters.Add("pID0", OracleType.Number).Value=m_ID0;
+            cmd.Parameters.Add("pID0", OracleType.Number).Value=m_ID0;
           }
           else
           {
@@ -1269,7 +1269,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
           if(m_CASETYPE.Length>0)
           {
             oldUpdateCMDString += " \"CASETYPE\" = :pCASETYPE,";
-            oldCommand.Parameters.Add("pCASETYPE", OracleType.VarChar, 200).Value=m_CASETYPE;
+            cmd.Parameters.Add("pCASETYPE", OracleType.VarChar, 200).Value=m_CASETYPE;
           }
           else
           {
@@ -1282,7 +1282,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
           if(m_TCTYPE.Length>0)
           {
             oldUpdateCMDString += " \"TCTYPE\" = :pTCTYPE,";
-            oldCommand.Parameters.Add("pTCTYPE", OracleType.VarChar, 100).Value=m_TCTYPE;
+            cmd.Parameters.Add("pTCTYPE", OracleType.VarChar, 100).Value=m_TCTYPE;
           }
           else
           {
@@ -1295,7 +1295,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
           if(m_SPCONTENT.Length>0)
           {
             oldUpdateCMDString += " \"SPCONTENT\" = :pSPCONTENT,";
-            oldCommand.Parameters.Add("pSPCONTENT", OracleType.Clob).Value=m_SPCONTENT;
+            cmd.Parameters.Add("pSPCONTENT", OracleType.Clob).Value=m_SPCONTENT;
           }
           else
           {
@@ -1308,7 +1308,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
           if(m_USERID.Length>0)
           {
             oldUpdateCMDString += " \"USERID\" = :pUSERID,";
-            oldCommand.Parameters.Add("pUSERID", OracleType.VarChar, 80).Value=m_USERID;
+            cmd.Parameters.Add("pUSERID", OracleType.VarChar, 80).Value=m_USERID;
           }
           else
           {
@@ -1321,7 +1321,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
           if(m_OWNERTYPE.Length>0)
           {
             oldUpdateCMDString += " \"OWNERTYPE\" = :pOWNERTYPE,";
-            oldCommand.Parameters.Add("pOWNERTYPE", OracleType.VarChar, 50).Value=m_OWNERTYPE;
+            cmd.Parameters.Add("pOWNERTYPE", OracleType.VarChar, 50).Value=m_OWNERTYPE;
           }
           else
           {
@@ -1334,7 +1334,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
           if(m_UNUSED1.Length>0)
           {
             oldUpdateCMDString += " \"UNUSED1\" = :pUNUSED1,";
-            oldCommand.Parameters.Add("pUNUSED1", OracleType.VarChar, 200).Value=m_UNUSED1;
+            cmd.Parameters.Add("pUNUSED1", OracleType.VarChar, 200).Value=m_UNUSED1;
           }
           else
           {
@@ -1347,7 +1347,7 @@ namespace TelraTix.Components.DataTblCtrlLayer
           if(m_UNUSED2.Length>0)
           {
             oldUpdateCMDString += " \"UNUSED2\" = :pUNUSED2,";
-            oldCommand.Parameters.Add("pUNUSED2", OracleType.VarChar, 200).Value=m_UNUSED2;
+            cmd.Parameters.Add("pUNUSED2", OracleType.VarChar, 200).Value=m_UNUSED2;
           }
           else
           {
@@ -1358,15 +1358,15 @@ namespace TelraTix.Components.DataTblCtrlLayer
         if(oldUpdateCMDString.IndexOf(",",0)==-1) return 0;
         oldUpdateCMDString = oldUpdateCMDString.Substring(0, oldUpdateCMDString.Length-1);
         oldUpdateCMDString += " where \"ID0\" = :pPKID0";
-        oldCommand.Parameters.AddWithValue(":pPKID0", m_ID0);
-        oldCommand.CommandText = oldUpdateCMDString;
-        return BaseDataHelper.ExecuteNonQueryOfOra(oldCommand, ConnectionString, OraTra);
+        cmd.Parameters.AddWithValue(":pPKID0", m_ID0);
+        cmd.CommandText = oldUpdateCMDString;
+        return BaseDataHelper.ExecuteNonQueryOfOra(cmd, ConnectionString, OraTra);
       }
       finally
       {
-        if(oldCommand!=null)
+        if(cmd!=null)
         {
-          oldCommand.Dispose();
+          cmd.Dispose();
         }
       }
     }
