@@ -1195,9 +1195,14 @@ namespace TelraTix.DBBase
                 TmpTra.StartTransaction(ConnectionString);
                 try
                 {
-                    rtn = ExecuteNonQueryOfSql(cmd, null, (SqlTransaction)TmpTra.Tra);
+                    // SCOPE_IDENTITY() 与插入语句同一批处理, 不取触发器插入的自动增加列的值
+                    cmd.CommandText += "; SELECT @@ROWCOUNT, SCOPE_IDENTITY() AS 'Identity'";
+                    cmd.Connection = ((SqlTransaction)TmpTra.Tra).Connection;
+                    cmd.Transaction = (SqlTransaction)TmpTra.Tra;
+                    DataRow IdRow = ExecuteQueryOfSql(cmd, null).Tables[0].Rows[0];
+                    rtn = Convert.ToInt32(IdRow[0]);
 
-                    object ColValObj = ExecuteScalarBaseOfSql("SELECT @@IDENTITY AS 'Identity'", null, (SqlTransaction)TmpTra.Tra);
+                    object ColValObj = IdRow[1];
                     if (ColValObj == null || ColValObj == DBNull.Value)
                         colValue = string.Empty;
                     else
@@ -1213,9 +1218,14 @@ namespace TelraTix.DBBase
             }
             else
             {
-                rtn = ExecuteNonQueryOfSql(cmd, null, Tra);
+                // SCOPE_IDENTITY() 与插入语句同一批处理, 不取触发器插入的自动增加列的值
+                cmd.CommandText += "; SELECT @@ROWCOUNT, SCOPE_IDENTITY() AS 'Identity'";
+                cmd.Connection = Tra.Connection;
+                cmd.Transaction = Tra;
+                DataRow IdRow = ExecuteQueryOfSql(cmd, null).Tables[0].Rows[0];
+                rtn = Convert.ToInt32(IdRow[0]);
 
-                object ColValObj = ExecuteScalarBaseOfSql("SELECT @@IDENTITY AS 'Identity'", null, Tra);
+                object ColValObj = IdRow[1];
                 if (ColValObj == null || ColValObj == DBNull.Value)
                     colValue = string.Empty;
                 else

@@ -477,11 +477,11 @@ namespace TelraTix.WorkFlowDotNet
 			string strUserGroupCode3 = WebDataParameter.GetAdaptParameter( "Send2", ConfigInfo.DATASERVER_TYPE );
 			string strUserGroupCode4 = WebDataParameter.GetAdaptParameter( "RECEIVE2", ConfigInfo.DATASERVER_TYPE );
 
-			struMessageTbl.ParameterSQL = " (Send=" + strUserGroupCode1 +
+			struMessageTbl.ParameterSQL = " ((Send=" + strUserGroupCode1 +
 										  "  and RECEIVE=" + strUserGroupCode2 +
 										  " and SENDHIS <>'1' ) or (Send=" + strUserGroupCode3 +
 										  " and RECEIVE =" + strUserGroupCode4 +
-										  " and RECEIVEHIS<>'1' )and ZT=1";
+										  " and RECEIVEHIS<>'1' ))and ZT=1";
 			struMessageTbl.AddQueryParameterValue( "Send1", UserGroupCode1 );
 			struMessageTbl.AddQueryParameterValue( "RECEIVE1", UserGroupCode2 );
 			struMessageTbl.AddQueryParameterValue( "Send2", UserGroupCode2 );

@@ -143,6 +143,9 @@ namespace Backend.Tests
             Assert.Equal(2, MessageCtrl.GetReadedMsg(m_UserB.ToString()).Length);
             Assert.Equal(2, MessageCtrl.GetSendedMsg(m_UserA).Length);
             Assert.Contains("甲:\n你好\n", MessageCtrl.GetHistryMsg(m_UserA, m_UserB));
+            // 未读的消息不在历史消息中
+            MessageCtrl.SendMsgTo(m_UserB, m_UserA, "甲", "未读");
+            Assert.DoesNotContain("未读", MessageCtrl.GetHistryMsg(m_UserA, m_UserB));
 
             MessageCtrl.SendCommomMessage("1-1", m_UserA, "甲", "全体开会", null);
             Assert.Equal(1, MessageCtrl.getUnreadCommonMsgNum(m_UserB));

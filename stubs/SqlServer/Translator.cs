@@ -100,7 +100,8 @@ namespace SqlServerStandIn
             // COLUMNPROPERTY(object_id(T), C, 'IsIdentity')
             sql = Regex.Replace(sql, @"\bCOLUMNPROPERTY\s*\(\s*object_id\s*\(\s*(" + Literal + @")\s*\)\s*,\s*(" + Literal + @")\s*,\s*'IsIdentity'\s*\)",
                 "(SELECT isidentity FROM __columns WHERE tbl = $1 AND col = $2)", I);
-            sql = Regex.Replace(sql, @"@@IDENTITY", "last_insert_rowid()", I);
+            sql = Regex.Replace(sql, @"\bSCOPE_IDENTITY\s*\(\s*\)", "last_insert_rowid()", I);
+            sql = Regex.Replace(sql, @"@@ROWCOUNT", "changes()", I);
             sql = Regex.Replace(sql, @"\bwith\s*\(\s*updlock\s*\)", string.Empty, I);
             sql = Regex.Replace(sql, @"\bN'", "'", I);
             sql = Regex.Replace(sql, @"'\s*\+|\+\s*'", new MatchEvaluator(Concat), I);
